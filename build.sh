@@ -7,9 +7,12 @@ cd "$(dirname "$0")"
 PROGETTI=(
   002_ValidazioneDichiarazioneResponsa/ValidazioneDichiarazioneResponsabilita.csproj
   tests/ValidazioneDichiarazioneResponsabilita.Tests/ValidazioneDichiarazioneResponsabilita.Tests.csproj
+  001_Dichiarazioni2014/Dichiarazioni2014.csproj
+  tests/Dichiarazioni2014.Tests/Dichiarazioni2014.Tests.csproj
 )
 TEST_DLL=(
   tests/ValidazioneDichiarazioneResponsabilita.Tests/bin/Release/net48/ValidazioneDichiarazioneResponsabilita.Tests.dll
+  tests/Dichiarazioni2014.Tests/bin/Release/net48/Dichiarazioni2014.Tests.dll
 )
 
 for p in "${PROGETTI[@]}"; do
