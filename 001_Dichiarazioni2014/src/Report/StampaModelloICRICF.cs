@@ -240,7 +240,10 @@ namespace Dichiarazioni2014.Report
                 string NomeTempFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-hh_mm_ss") + ".pdf";
                 FileStream Fss = new FileStream(Program.PercorsoTempPdf + NomeTempFile, FileMode.Create);
 
-                Fss.Write(stream.GetBuffer(), 0, stream.GetBuffer().Length);
+                // Slip mended: GetBuffer() is the whole internal array, zero bytes after the PDF
+                // included; ToArray() gives only what the document wrote, as StampaModelloICRIC does.
+                byte[] contenuto = stream.ToArray();
+                Fss.Write(contenuto, 0, contenuto.Length);
                 Fss.Close();
 
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
@@ -472,9 +475,8 @@ namespace Dichiarazioni2014.Report
                 // section heading.
                 if (datiFrequenza.FlagIstruzioneObbligatoria == 1)
                 {
-
-                    document.Add(Funzioni.AddParagrafo("(dichiarazione di frequenza per minori di età compresa tra i 5/6 anni e i 15/16 anni che frequentano scuole pubbliche o private che impartiscono l’istruzione obbligatoria)\n", this.oFontItalic_10, false, Funzioni.ALIGNEMENT.LEFT));
-
+                    // Slip mended: the italic note was printed here a second time; the one above
+                    // the branch is kept.
 
                     p = new iTextSharp.text.Paragraph();
                   
@@ -670,6 +672,8 @@ namespace Dichiarazioni2014.Report
                     p = new iTextSharp.text.Paragraph();
                     p.Add(new Chunk("Frequenta/ha frequentato centri di formazione o addestramento finalizzato al reinserimento, centri specializzati nel trattamento terapeutico o di riabilitazione pubblici o privati in regime convenzionale dal " + datiFrequenza.DataInizioFrequentazioneCorsi.ToString("dd/MM/yyyy"), this.oFontNormal_10));
                     document.Add(p);
+                    // Slip mended: the courses were never printed; each one goes to ScriviFrequenzaCorso.
+                    ScriviFrequenzaCorso(datiFrequenza.InfoCorsi, "Corso o centro frequentato", ref document);
 
                     p = new iTextSharp.text.Paragraph();
                     p.Add(new Chunk("\nN.B. Si ricorda che nei casi di frequenza ai centri di cui sopra è necessario consegnare alla sede INPS territorialmente competente la certificazione di frequenza in originale rilasciata dal centro, con l’indicazione della durata e della frequenza prevista nonché dell’effettiva frequenza da parte dell’interessato", this.oFontBold_10));
