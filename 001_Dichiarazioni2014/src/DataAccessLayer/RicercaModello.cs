@@ -2,7 +2,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 using Dichiarazioni2014.BusinesEntityLayer;
-using ValidazioneDichRespInvCiv2014.BusinesEntityLayer;
+using ValidazioneDichiarazioneResponsabilita;
 
 
 

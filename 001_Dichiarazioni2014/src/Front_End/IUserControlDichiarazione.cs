@@ -5,7 +5,7 @@ using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.Report;
 using Dichiarazioni2014.BusinesLogicLayer;
 using Microsoft.Win32;
-using ValidazioneDichRespInvCiv2014;
+using ValidazioneDichiarazioneResponsabilita;
 
 namespace Dichiarazioni2014.Front_End
 {
