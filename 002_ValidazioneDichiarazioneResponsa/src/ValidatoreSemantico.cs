@@ -853,14 +853,11 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     else
                                                     {
 
-                                                        // This M44 path sets the return value but not
-                                                        // flagPresenzaErroriBloccanti. On its own it does
-                                                        // not change the final state, which is computed from
-                                                        // the flags.
                                                         if (Utility.PresenzaAnnoDiverso(listaTuttiPeriodi, 2013))
                                                         {
                                                             Utility.AggiungiErrore(soggettoPresentazione, "M44  | Incongruenza tra il Flag Anno e l'anno comunicato sui periodi", '£');
                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
+                                                            flagPresenzaErroriBloccanti = true;
                                                         }
                                                         if (Utility.PeriodiSovrappostiInLista(listaTuttiPeriodi))
                                                         {
