@@ -196,7 +196,7 @@ namespace Dichiarazioni2014.Front_End
             // rbCambioIstitutoNo
             // 
             this.rbCambioIstitutoNo.AutoSize = true;
-            this.rbCambioIstitutoNo.Location = new System.Drawing.Point(490, 3);
+            this.rbCambioIstitutoNo.Location = new System.Drawing.Point(540, 3);
             this.rbCambioIstitutoNo.Name = "rbCambioIstitutoNo";
             this.rbCambioIstitutoNo.TabIndex = 1;
             this.rbCambioIstitutoNo.Text = "No";
