@@ -172,6 +172,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                     // The individual contact elements can be null here; they are passed as they
                     // are for VerificaContatti to judge.
                     Utility.VerificaContatti("Fornitore", "M90  | Dati dei Contatti del Fornitore mancanti od incompleti. E' obbligatorio indicare almeno un indirizzo email tra Email e Pec, ed almeno un contatto telefonico tra Cellulare, Fax e Telefono.", xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Email"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("PEC"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Telefono"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Cellulare"), xmlDoc.Root.Element("Fornitore").Element("Contatti").Element("Fax"), true, true, true, ref valoreRitorno);
+                    if (valoreRitorno == Utility.StatoValidazione.ErroriBloccanti) flagPresenzaErroriBloccanti = true;
                 }
             #endregion
                 
@@ -482,6 +483,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     // other fields, which may be null, and judges completeness
                                     // itself.
                                     Utility.VerificaRecapito(soggettoPresentazione, "A33  | Dati di Residenza del Dichiarante in Anagrafica mancanti od incompleti", dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CodRecapito"), dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("Indirizzo"), residenza, dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("Provincia"), dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CAP"), false, ref valoreRitorno);
+                                    if (valoreRitorno == Utility.StatoValidazione.ErroriBloccanti) flagPresenzaErroriBloccanti = true;
                                 }
 
                             }
@@ -1944,6 +1946,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     residenza = rappLegale.Element("Residenza_RL").Element("LuogoEstero");
 
                                                 Utility.VerificaRecapito(soggettoPresentazione, "M84  | Dati di Residenza del rappresentante legale nella frequenza didattica mancanti od incompleti", rappLegale.Element("Residenza_RL").Element("CodRecapito"), rappLegale.Element("Residenza_RL").Element("Indirizzo"), residenza, rappLegale.Element("Residenza_RL").Element("Provincia"), rappLegale.Element("Residenza_RL").Element("CAP"), false, ref valoreRitorno);
+                                                if (valoreRitorno == Utility.StatoValidazione.ErroriBloccanti) flagPresenzaErroriBloccanti = true;
                                             }
                                             #endregion
 

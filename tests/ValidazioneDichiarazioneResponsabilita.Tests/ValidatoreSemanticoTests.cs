@@ -33,6 +33,7 @@ namespace ValidazioneDichiarazioneResponsabilita.Tests
         [TestCase(0, "Anagrafica/DataPresentazione", "20141350", "A49")]
         [TestCase(0, "Anagrafica/DataPresentazione", "20990101", "A50")]
         [TestCase(0, "Anagrafica/TipoDichiarante", "X", "A51")]
+        [TestCase(1, "Anagrafica/ResidenzaDichiarante/Indirizzo", "", "A33")]
         [TestCase(0, "Modello/ICLAV/Anno_ICLAV/AttLavorativa/Periodi_ICLAV/DataFine_ICLAV", "20140630", "M44")]
         [TestCase(1, "Modello/ICRIC/IstruzioneObbligatoria_ICRIC/FlagIstruzioneObbligatoria_ICRIC", "3", "M87")]
         [TestCase(1, "Modello/ICRIC/IstruzioneObbligatoria_ICRIC/DataInterruzione_ICRIC", "20140115", "M88")]
