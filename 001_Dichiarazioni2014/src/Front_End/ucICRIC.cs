@@ -17,6 +17,7 @@ namespace Dichiarazioni2014.Front_End
         {
             InitializeComponent();
             this.ImpostaVariabiliAnnoDichiarazione();
+            this.AggiornaFlagCompilazioneAnnoCorrente();
         }
 
         /// <summary>
