@@ -13,6 +13,9 @@ namespace Dichiarazioni2014.Front_End
         private System.Windows.Forms.Panel panComandi;
         private System.Windows.Forms.Label lblMessaggio;
         private System.Windows.Forms.ListBox lstErrori;
+        private System.Windows.Forms.Button btnAvanti;
+        private System.Windows.Forms.Button btnControlla;
+        private System.Windows.Forms.Button btnStampa;
 
         protected override void Dispose(bool disposing)
         {
@@ -37,6 +40,9 @@ namespace Dichiarazioni2014.Front_End
             this.panComandi = new System.Windows.Forms.Panel();
             this.lblMessaggio = new System.Windows.Forms.Label();
             this.lstErrori = new System.Windows.Forms.ListBox();
+            this.btnAvanti = new System.Windows.Forms.Button();
+            this.btnControlla = new System.Windows.Forms.Button();
+            this.btnStampa = new System.Windows.Forms.Button();
             this.panStringa.SuspendLayout();
             this.panComandi.SuspendLayout();
             this.SuspendLayout();
@@ -105,6 +111,9 @@ namespace Dichiarazioni2014.Front_End
             // 
             this.panComandi.Controls.Add(this.lstErrori);
             this.panComandi.Controls.Add(this.lblMessaggio);
+            this.panComandi.Controls.Add(this.btnAvanti);
+            this.panComandi.Controls.Add(this.btnControlla);
+            this.panComandi.Controls.Add(this.btnStampa);
             this.panComandi.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panComandi.Name = "panComandi";
             this.panComandi.Size = new System.Drawing.Size(1050, 150);
@@ -116,6 +125,36 @@ namespace Dichiarazioni2014.Front_End
             this.lblMessaggio.Location = new System.Drawing.Point(10, 8);
             this.lblMessaggio.Name = "lblMessaggio";
             this.lblMessaggio.Size = new System.Drawing.Size(640, 25);
+            // 
+            // btnAvanti
+            // 
+            this.btnAvanti.Enabled = false;
+            this.btnAvanti.Location = new System.Drawing.Point(700, 6);
+            this.btnAvanti.Name = "btnAvanti";
+            this.btnAvanti.Size = new System.Drawing.Size(100, 25);
+            this.btnAvanti.TabIndex = 5;
+            this.btnAvanti.Text = "Avanti";
+            this.btnAvanti.Click += new System.EventHandler(this.btnAvanti_Click);
+            // 
+            // btnControlla
+            // 
+            this.btnControlla.Enabled = false;
+            this.btnControlla.Location = new System.Drawing.Point(810, 6);
+            this.btnControlla.Name = "btnControlla";
+            this.btnControlla.Size = new System.Drawing.Size(100, 25);
+            this.btnControlla.TabIndex = 6;
+            this.btnControlla.Text = "Controlla";
+            this.btnControlla.Click += new System.EventHandler(this.btnControlla_Click);
+            // 
+            // btnStampa
+            // 
+            this.btnStampa.Enabled = false;
+            this.btnStampa.Location = new System.Drawing.Point(920, 6);
+            this.btnStampa.Name = "btnStampa";
+            this.btnStampa.Size = new System.Drawing.Size(100, 25);
+            this.btnStampa.TabIndex = 7;
+            this.btnStampa.Text = "Stampa";
+            this.btnStampa.Click += new System.EventHandler(this.btnStampa_Click);
             // 
             // lstErrori
             // 
