@@ -9,8 +9,6 @@ using iTextSharp.text.pdf;
 using Dichiarazioni2014.Front_End;
 using Dichiarazioni2014.BusinesEntityLayer;
 
-using Logger;
-using Dichiarazioni2014.BusinessObject;
 using Dichiarazioni2014.Report;
 
 namespace Dichiarazioni2014.Report
@@ -83,7 +81,7 @@ namespace Dichiarazioni2014.Report
                 {
                     Doctor1 = "La sottoscritta";
                     Doctor2 = "nata";
-                    Doctor3 = "la pensionato sotto indicata";
+                    Doctor3 = "la pensionata sotto indicata";
                     Doctor4 = "a";
                 }
 
@@ -379,10 +377,8 @@ namespace Dichiarazioni2014.Report
                 //Scrivo il buffer in un file
                 string NomeFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-hh_mm_ss") + ".pdf";
                 FileStream fileStream = new FileStream(Program.PercorsoTempPdf + NomeFile, FileMode.Create);
-                // GetBuffer returns the whole internal array, which can be longer than the bytes
-                // actually written, so trailing zero bytes may follow the PDF end marker. Length
-                // is taken from the buffer, not from memoryStream.Length.
-                fileStream.Write(memoryStream.GetBuffer(), 0, memoryStream.GetBuffer().Length);
+                byte[] contenuto = memoryStream.ToArray();
+                fileStream.Write(contenuto, 0, contenuto.Length);
                 fileStream.Close();
 
                 // Starting the PDF path as a process opens it with whatever program the shell
