@@ -136,7 +136,7 @@ namespace Dichiarazioni2014.Front_End
             catch (Win32Exception)
             {
             }
-            this.lblMessaggio.Text = "PDF salvato in " + this.UltimoPdf();
+            this.lblMessaggio.Text = "PDF salvato in " + UltimoPdf();
         }
 
         #endregion
