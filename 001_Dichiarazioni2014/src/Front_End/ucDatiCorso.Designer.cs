@@ -161,6 +161,8 @@ namespace Dichiarazioni2014.Front_End
             this.Controls.Add(this.ucElencoPeriodi);
             this.Controls.Add(this.ucStruttura);
             this.Font = new System.Drawing.Font("Verdana", 8.25F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "ucDatiCorso";
             this.Size = new System.Drawing.Size(1010, 580);
             this.pnlInfoCorso.ResumeLayout(false);

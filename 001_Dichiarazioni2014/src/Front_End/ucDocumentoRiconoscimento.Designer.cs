@@ -123,6 +123,8 @@ namespace Dichiarazioni2014.Front_End
             this.Controls.Add(this.lblDataScadenza);
             this.Controls.Add(this.dtDataScadenza);
             this.Font = new System.Drawing.Font("Verdana", 8.25F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "ucDocumentoRiconoscimento";
             this.Size = new System.Drawing.Size(740, 56);
             this.ResumeLayout(false);

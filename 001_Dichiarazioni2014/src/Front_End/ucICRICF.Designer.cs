@@ -58,7 +58,9 @@ namespace Dichiarazioni2014.Front_End
             this.tabControl.Controls.Add(this.tabRicoveri);
             this.tabControl.Controls.Add(this.tabFrequenza);
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl.Location = new System.Drawing.Point(0, 0);
             this.tabControl.Name = "tabControl";
+            this.tabControl.Size = new System.Drawing.Size(1040, 640);
             this.tabControl.TabIndex = 0;
             // 
             // tabRappresentanti
@@ -265,6 +267,8 @@ namespace Dichiarazioni2014.Front_End
             // 
             this.Controls.Add(this.tabControl);
             this.Font = new System.Drawing.Font("Verdana", 8.25F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "ucICRICF";
             this.Size = new System.Drawing.Size(1040, 640);
             this.pnlCentri.ResumeLayout(false);

@@ -46,6 +46,8 @@ namespace Dichiarazioni2014.Front_End
             this.Controls.Add(this.btnAggiungi);
             this.Controls.Add(this.pnlCorsi);
             this.Font = new System.Drawing.Font("Verdana", 8.25F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "ucInfoCorso";
             this.Size = new System.Drawing.Size(1016, 40);
             this.ResumeLayout(false);

@@ -189,6 +189,8 @@ namespace Dichiarazioni2014.Front_End
             // 
             this.Controls.Add(this.pnlContenuto);
             this.Font = new System.Drawing.Font("Verdana", 8.25F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "ucRappresentanteLegale";
             this.Size = new System.Drawing.Size(1000, 600);
             this.pnlSecondoGenitore.ResumeLayout(false);

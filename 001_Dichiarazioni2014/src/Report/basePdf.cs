@@ -56,7 +56,7 @@ namespace Dichiarazioni2014.Report
             document.Add(Funzioni.AddParagrafo("\n\nData, " + dataPresentazione.ToString("dd/MM/yyyy"), this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
             document.Add(Funzioni.AddParagrafo("\nFirma del " + qualifica + "  ______________________________", this.oFontNormal_10, false, Funzioni.ALIGNEMENT.RIGHT));
             document.Add(Funzioni.AddParagrafo("\nDichiarazione " + soggettoPresentazione + " certificata da " + fornitore, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
-            document.Add(Funzioni.AddParagrafo("\nTimbro e firma del " + fornitore + "  ______________________________", this.oFontNormal_10, false, Funzioni.ALIGNEMENT.RIGHT));
+            document.Add(Funzioni.AddParagrafo("\n" + fornitore + " (timbro e firma)  ______________________________", this.oFontNormal_10, false, Funzioni.ALIGNEMENT.RIGHT));
         }
         #endregion
 
