@@ -51,17 +51,20 @@ namespace Dichiarazioni2014.Tests
         }
 
         [Test]
-        public void LaPaginaCostruitaDalloStringonePassaCompletaESegnalaIlCognomeMancante()
+        public void AvantiElencaIlCognomeMancanteOApreLaPaginaDelModello()
         {
-            ucAnagrafica anagrafica = TitolareCompleto();
-            Assert.AreEqual("0001", anagrafica.Sede);
-            Assert.AreEqual("123456789", anagrafica.Certificato);
-            Assert.AreEqual(AvvioTests.CF_UOMO, anagrafica.CodiceFiscaleRientrato);
-            Assert.AreEqual(AvvioTests.Stringa(2, 2, 0), anagrafica.SoggettoPresentazione);
-            Assert.AreEqual("", Elenco(Controlla(anagrafica, true)));
+            using (frmPrincipale finestra = FinestraDiProva.Apri(AvvioTests.Stringa(2, 2, 0), AvvioTests.CF_UOMO))
+            {
+                Assert.AreEqual("0001", finestra.Anagrafica.Sede);
+                Assert.AreEqual("123456789", finestra.Anagrafica.Certificato);
+                Assert.AreEqual(AvvioTests.Stringa(2, 2, 0), finestra.Anagrafica.SoggettoPresentazione);
 
-            anagrafica.Cognome = "";
-            Assert.AreEqual(Range.INDICE_INIZIO_ANAGRAFICA + " Il campo 'Cognome' deve essere valorizzato.", Elenco(Controlla(anagrafica, false)));
+                FinestraDiProva.CompilaTitolare(finestra, "", "Mario", "M", new DateTime(1980, 1, 1), new DateTime(2014, 5, 20));
+                CollectionAssert.AreEqual(new[] { "Il campo 'Cognome' deve essere valorizzato." }, FinestraDiProva.Errori(finestra));
+                Assert.IsNull(finestra.PaginaModello);
+
+                Assert.IsInstanceOf<ucICLAV>(FinestraDiProva.Avanti<ucICLAV>(finestra, "Rossi", "Mario", "M", new DateTime(1980, 1, 1), new DateTime(2014, 5, 20)));
+            }
         }
 
         [TestCase("Bianchi", "Mario", 1, "A35  | Cognome del titolare")]

@@ -1,7 +1,10 @@
 using System;
 using System.Data;
 using System.Data.SqlServerCe;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.BusinesLogicLayer;
@@ -25,6 +28,84 @@ namespace Dichiarazioni2014.Tests
         }
     }
 
+    /// <summary>
+    /// Drives the main window as a user does: Stringa and codice fiscale, "Nuova dichiarazione",
+    /// the holder's data, "Avanti", "Controlla", "Stampa".
+    /// </summary>
+    internal static class FinestraDiProva
+    {
+        internal static frmPrincipale Apri(string stringa, string codiceFiscale)
+        {
+            frmPrincipale finestra = new frmPrincipale();
+            finestra.Show();
+            ((TextBox)finestra.Controls.Find("txtStringa", true)[0]).Text = stringa;
+            ((TextBox)finestra.Controls.Find("txtCodiceFiscale", true)[0]).Text = codiceFiscale;
+            Clicca(finestra, "btnNuovaDichiarazione");
+            return finestra;
+        }
+
+        internal static void Clicca(frmPrincipale finestra, string pulsante)
+        {
+            ((Button)finestra.Controls.Find(pulsante, true)[0]).PerformClick();
+        }
+
+        internal static string Messaggio(frmPrincipale finestra)
+        {
+            return finestra.Controls.Find("lblMessaggio", true)[0].Text;
+        }
+
+        internal static string[] Errori(frmPrincipale finestra)
+        {
+            return ((ListBox)finestra.Controls.Find("lstErrori", true)[0]).Items.Cast<string>().ToArray();
+        }
+
+        /// <summary>
+        /// Fills the holder's data (resident in Rome, with a phone) and clicks "Avanti".
+        /// </summary>
+        internal static void CompilaTitolare(frmPrincipale finestra, string cognome, string nome, string sesso, DateTime nascita, DateTime presentazione)
+        {
+            ucAnagrafica anagrafica = finestra.Anagrafica;
+            anagrafica.Cognome = cognome;
+            anagrafica.Nome = nome;
+            anagrafica.Sesso = sesso;
+            anagrafica.DataNascita = nascita;
+            anagrafica.DataPresentazione = presentazione;
+            anagrafica.ResidenzaDichiarante.Comune = "Roma";
+            anagrafica.ResidenzaDichiarante.Provincia = "RM";
+            anagrafica.ResidenzaDichiarante.CAP = "00100";
+            anagrafica.ResidenzaDichiarante.Indirizzo = "Via Roma 1";
+            anagrafica.ContattiDichiarante.Telefono = "0612345678";
+            Clicca(finestra, "btnAvanti");
+        }
+
+        /// <summary>
+        /// A complete holder: "Avanti" opens the model's page.
+        /// </summary>
+        internal static T Avanti<T>(frmPrincipale finestra, string cognome, string nome, string sesso, DateTime nascita, DateTime presentazione) where T : UserControl
+        {
+            CompilaTitolare(finestra, cognome, nome, sesso, nascita, presentazione);
+            CollectionAssert.IsEmpty(Errori(finestra));
+            return (T)finestra.PaginaModello;
+        }
+
+        /// <summary>
+        /// "Controlla" without errors, then "Stampa": the text of the PDF whose path the window shows.
+        /// </summary>
+        internal static string Stampa(frmPrincipale finestra)
+        {
+            Clicca(finestra, "btnControlla");
+            CollectionAssert.IsEmpty(Errori(finestra));
+            Clicca(finestra, "btnStampa");
+            string pdf = Messaggio(finestra).Substring("PDF salvato in ".Length);
+            byte[] contenuto = File.ReadAllBytes(pdf);
+            StringAssert.EndsWith("%%EOF", Encoding.ASCII.GetString(contenuto).TrimEnd('\r', '\n'));
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
+            string testo = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return testo;
+        }
+    }
+
     [TestFixture]
     public class AvvioTests
     {
@@ -42,31 +123,21 @@ namespace Dichiarazioni2014.Tests
         [Test]
         public void LaFinestraPrincipaleApreSoloUnaStringaEUnCodiceFiscaleValidi()
         {
-            using (frmPrincipale finestra = new frmPrincipale())
+            string buona = Stringa(2, 2, 0);
+            using (frmPrincipale finestra = FinestraDiProva.Apri(buona.Substring(0, 21) + (buona[21] == 'A' ? 'B' : 'A'), CF_UOMO))
             {
-                finestra.Show();
-                TextBox stringa = (TextBox)finestra.Controls.Find("txtStringa", true)[0];
-                TextBox codiceFiscale = (TextBox)finestra.Controls.Find("txtCodiceFiscale", true)[0];
-                Button nuova = (Button)finestra.Controls.Find("btnNuovaDichiarazione", true)[0];
-                Label messaggio = (Label)finestra.Controls.Find("lblMessaggio", true)[0];
-                string buona = Stringa(2, 2, 0);
-
-                stringa.Text = buona.Substring(0, 21) + (buona[21] == 'A' ? 'B' : 'A');
-                codiceFiscale.Text = CF_UOMO;
-                nuova.PerformClick();
                 Assert.IsNull(finestra.Stringone);
-                StringAssert.Contains("Stringa non è valida", messaggio.Text);
-
-                stringa.Text = buona;
-                codiceFiscale.Text = "RSSMRA80A01H501A";
-                nuova.PerformClick();
+                StringAssert.Contains("Stringa non è valida", FinestraDiProva.Messaggio(finestra));
+            }
+            using (frmPrincipale finestra = FinestraDiProva.Apri(buona, "RSSMRA80A01H501A"))
+            {
                 Assert.IsNull(finestra.Stringone);
-                StringAssert.Contains("codice fiscale non è valido", messaggio.Text);
-
-                codiceFiscale.Text = CF_UOMO;
-                nuova.PerformClick();
-                Assert.IsNotNull(finestra.Stringone);
+                StringAssert.Contains("codice fiscale non è valido", FinestraDiProva.Messaggio(finestra));
+            }
+            using (frmPrincipale finestra = FinestraDiProva.Apri(buona, CF_UOMO))
+            {
                 Assert.AreEqual(buona, finestra.Stringone.Stringa);
+                Assert.AreEqual(AvvioTests.CF_UOMO, finestra.Anagrafica.CodiceFiscaleRientrato);
             }
         }
 

@@ -1,15 +1,12 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.Front_End;
-using Dichiarazioni2014.Report;
 using NUnit.Framework;
+using ValidazioneDichiarazioneResponsabilita;
 
 namespace Dichiarazioni2014.Tests
 {
@@ -23,7 +20,7 @@ namespace Dichiarazioni2014.Tests
         // sede 1234, certificato 123456789, anno 2014, categoria 077, modello 2 (ICLAV)
         private const string STRINGA = "123412345678920142200I";
 
-        private Form finestra;
+        private frmPrincipale finestra;
 
         [TearDown]
         public void Chiudi()
@@ -35,40 +32,32 @@ namespace Dichiarazioni2014.Tests
 
         #region Aiuti
 
-        private static ucAnagrafica CreaAnagrafica(Stringone stringone, string sesso, int annoNascita)
-        {
-            ucAnagrafica anagrafica = new ucAnagrafica(stringone);
-            anagrafica.Cognome = sesso == "F" ? "BIANCHI" : "ROSSI";
-            anagrafica.Nome = sesso == "F" ? "LUCIA" : "MARIO";
-            anagrafica.Sesso = sesso;
-            anagrafica.DataNascita = new DateTime(annoNascita, 1, 1);
-            anagrafica.CodiceFiscaleRientrato = stringone.CodiceFiscale;
-            anagrafica.DataPresentazione = new DateTime(2014, 5, 20);
-            return anagrafica;
-        }
-
         /// <summary>
-        /// Come frmPrincipale dopo "Avanti": la pagina riceve le date dell'anagrafica ed entra
-        /// nella finestra (il Load imposta gli anni).
+        /// The main window with a Stringa of tipo modello 2 and a holder born on 1 January of
+        /// annoNascita (Rossi Mario, or Bianchi Lucia), declaring himself or through a parent;
+        /// "Avanti" opens the ICLAV page.
         /// </summary>
-        private ucICLAV CreaPagina(ucAnagrafica anagrafica, Stringone stringone)
+        private ucICLAV CreaPagina(string sesso, int annoNascita, bool rappresentante, out ucAnagrafica anagrafica)
         {
-            ucICLAV iclav = new ucICLAV(stringone);
-            iclav.SezioneWizard = 1;
-            iclav.DataNascitaTitolare = anagrafica.DataNascita;
-            iclav.DataPresentazioneDichiarazione = anagrafica.DataPresentazione;
-            iclav.MostraSelezioneCertificatoMedico = !anagrafica.FlagRappresentanteLegale;
-            this.finestra = new Form();
-            this.finestra.Controls.Add(iclav);
-            this.finestra.Show();
-            return iclav;
+            string codice = (sesso == "F" ? "BNCLCU" : "RSSMRA") + (annoNascita % 100).ToString("00") + (sesso == "F" ? "A41" : "A01") + "H501";
+            this.finestra = FinestraDiProva.Apri(STRINGA, codice + Verificatore.CarattereControllo(codice));
+            anagrafica = this.finestra.Anagrafica;
+            if (rappresentante)
+            {
+                anagrafica.FlagRappresentanteLegale = true;
+                anagrafica.QualificaRappresentanteLegale = ucAnagrafica.QUALIFICA_GENITORE;
+                anagrafica.DatiRappresentanteLegale.CodiceFiscale = "VRDGPP70M10F205" + Verificatore.CarattereControllo("VRDGPP70M10F205");
+                anagrafica.DatiRappresentanteLegale.Cognome = "Verdi";
+                anagrafica.DatiRappresentanteLegale.Nome = "Giuseppe";
+                anagrafica.DatiRappresentanteLegale.DataNascita = new DateTime(1970, 8, 10);
+                anagrafica.DatiRappresentanteLegale.LuogoNascita = "Milano";
+            }
+            return FinestraDiProva.Avanti<ucICLAV>(this.finestra, sesso == "F" ? "BIANCHI" : "ROSSI", sesso == "F" ? "LUCIA" : "MARIO", sesso, new DateTime(annoNascita, 1, 1), new DateTime(2014, 5, 20));
         }
 
         private ucICLAV CreaPagina(int annoNascita, out ucAnagrafica anagrafica)
         {
-            Stringone stringone = new Stringone(STRINGA, "RSSMRA50A01H501O");
-            anagrafica = CreaAnagrafica(stringone, "M", annoNascita);
-            return CreaPagina(anagrafica, stringone);
+            return CreaPagina("M", annoNascita, false, out anagrafica);
         }
 
         private static void AggiungiPeriodo(ucElencoPeriodiICLAV elenco, decimal importo, DateTime dal, DateTime al)
@@ -96,14 +85,6 @@ namespace Dichiarazioni2014.Tests
             return errori.Keys.Cast<int>().OrderBy(k => k).Select(k => (string)errori[k]).ToArray();
         }
 
-        private static string TestoPdf(string percorso)
-        {
-            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + percorso + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string testo = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
-            return testo;
-        }
-
         #endregion
 
         #region Lavori
@@ -126,32 +107,14 @@ namespace Dichiarazioni2014.Tests
         [TestCase("F", "BIANCHI LUCIA", "La sottoscritta", "la pensionata sotto indicata")]
         public void Stampa_DopoControlloSenzaErrori_PdfConIntestazioneENome(string sesso, string nome, string sottoscritto, string pensionato)
         {
-            Stringone stringone = new Stringone(STRINGA, sesso == "F" ? "BNCLCU50A41H501O" : "RSSMRA50A01H501O");
-            ucAnagrafica anagrafica = CreaAnagrafica(stringone, sesso, 1950);
-            ucICLAV iclav = CreaPagina(anagrafica, stringone);
+            ucAnagrafica anagrafica;
+            ucICLAV iclav = CreaPagina(sesso, 1950, false, out anagrafica);
             iclav.AnnoPrecedente.HasLavoroAutonomo = true;
             AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Autonomo, 1234.5m, new DateTime(2013, 2, 1), new DateTime(2013, 3, 31));
             MostraAnnoCorrente(iclav);
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = true;
-            CollectionAssert.IsEmpty(Controlla(iclav, anagrafica));
 
-            DateTime inizio = DateTime.Now.AddSeconds(-1);
-            try
-            {
-                new StampaModelloICLAV(stringone, anagrafica, iclav);
-            }
-            catch (Win32Exception)
-            {
-                // il visualizzatore non si apre sotto Mono: il PDF è già scritto
-            }
-
-            string cartella = (string)typeof(ucICLAV).Assembly.GetType("Dichiarazioni2014.Program").GetField("PercorsoTempPdf").GetValue(null);
-            FileInfo pdf = new DirectoryInfo(cartella).GetFiles("pdf_*.pdf").OrderBy(f => f.LastWriteTime).Last();
-            Assert.That(pdf.LastWriteTime, Is.GreaterThanOrEqualTo(inizio));
-            byte[] contenuto = File.ReadAllBytes(pdf.FullName);
-            StringAssert.EndsWith("%%EOF", System.Text.Encoding.ASCII.GetString(contenuto).TrimEnd('\r', '\n'));
-
-            string testo = TestoPdf(pdf.FullName);
+            string testo = FinestraDiProva.Stampa(this.finestra);
             StringAssert.Contains("Mod. ICLAV 2014 1 di", testo);
             StringAssert.Contains(sottoscritto + " " + nome, testo);
             StringAssert.Contains(pensionato, testo);
@@ -259,10 +222,8 @@ namespace Dichiarazioni2014.Tests
         [TestCase(true, false, TestName = "CertificatoMedico_ConRappresentante_SceltaNascosta")]
         public void CertificatoMedico_SceltaSoloSenzaRappresentanteLegale(bool rappresentante, bool mostrata)
         {
-            Stringone stringone = new Stringone(STRINGA, "RSSMRA50A01H501O");
-            ucAnagrafica anagrafica = CreaAnagrafica(stringone, "M", 1950);
-            anagrafica.FlagRappresentanteLegale = rappresentante;
-            ucICLAV iclav = CreaPagina(anagrafica, stringone);
+            ucAnagrafica anagrafica;
+            ucICLAV iclav = CreaPagina("M", 1950, rappresentante, out anagrafica);
 
             Assert.AreEqual(mostrata, iclav.MostraSelezioneCertificatoMedico);
             if (mostrata)

@@ -1,14 +1,9 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Dichiarazioni2014;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.Front_End;
-using Dichiarazioni2014.Report;
 using NUnit.Framework;
 using ValidazioneDichiarazioneResponsabilita;
 
@@ -38,30 +33,31 @@ namespace Dichiarazioni2014.Tests
             return new Stringone(cifre + Verificatore.CarattereControllo(cifre), codiceFiscale);
         }
 
-        /// <summary>The pages as frmPrincipale creates them for a Stringa of tipo modello 1, flag 2.</summary>
-        private static ucICRICF NuovaPagina(DateTime dataNascita, out ucAnagrafica anagrafica, out Stringone stringone)
-        {
-            string cf = CodiceFiscale("VRDLCU05C10H501X");
-            stringone = NuovoStringone(cf);
-            anagrafica = new ucAnagrafica(stringone);
-            anagrafica.Cognome = "VERDI";
-            anagrafica.Nome = "LUCA";
-            anagrafica.Sesso = "M";
-            anagrafica.DataNascita = dataNascita;
-            anagrafica.CodiceFiscaleRientrato = cf;
-            anagrafica.DataPresentazione = PRESENTAZIONE;
-            anagrafica.FlagAssenzaDatiResidenzaDichiarante = 1;
+        private frmPrincipale finestra;
 
-            ucICRICF icricf = new ucICRICF(stringone);
-            icricf.DataNascitaTitolare = anagrafica.DataNascita;
-            icricf.DataPresentazioneDichiarazione = anagrafica.DataPresentazione;
-            return icricf;
+        [TearDown]
+        public void Chiudi()
+        {
+            if (this.finestra != null)
+                this.finestra.Dispose();
+            this.finestra = null;
         }
 
-        private static ucICRICF NuovaPagina(out ucAnagrafica anagrafica)
+        /// <summary>
+        /// The main window with a Stringa of tipo modello 1, flag 2, and the minor Verdi Luca:
+        /// "Avanti" opens the ICRIC/frequenza page.
+        /// </summary>
+        private ucICRICF NuovaPagina(DateTime dataNascita, out ucAnagrafica anagrafica)
         {
-            Stringone stringone;
-            return NuovaPagina(new DateTime(2005, 3, 10), out anagrafica, out stringone);
+            string cf = CodiceFiscale("VRDLCU" + (dataNascita.Year % 100).ToString("00") + "ABCDEHLMPRST"[dataNascita.Month - 1] + dataNascita.Day.ToString("00") + "H501X");
+            this.finestra = FinestraDiProva.Apri(NuovoStringone(cf).Stringa, cf);
+            anagrafica = this.finestra.Anagrafica;
+            return FinestraDiProva.Avanti<ucICRICF>(this.finestra, "VERDI", "LUCA", "M", dataNascita, PRESENTAZIONE);
+        }
+
+        private ucICRICF NuovaPagina(out ucAnagrafica anagrafica)
+        {
+            return NuovaPagina(new DateTime(2005, 3, 10), out anagrafica);
         }
 
         private static void Genitore(ucDatiAnagrafici dati, string cf, string cognome, string nome, DateTime nascita)
@@ -158,22 +154,6 @@ namespace Dichiarazioni2014.Tests
             return string.Join(" | ", errori.Keys.Cast<int>().OrderBy(k => k).Select(k => k + " " + errori[k]));
         }
 
-        private static string TestoPdf(string file)
-        {
-            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + file + "\" -")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                StandardOutputEncoding = System.Text.Encoding.UTF8
-            };
-            using (Process processo = Process.Start(info))
-            {
-                string testo = processo.StandardOutput.ReadToEnd();
-                processo.WaitForExit();
-                return testo;
-            }
-        }
-
         #endregion
 
         #region Lavori
@@ -194,26 +174,10 @@ namespace Dichiarazioni2014.Tests
         public void Stampa_PdfConRappresentantiRicoveriScuolaECorsi()
         {
             ucAnagrafica anagrafica;
-            Stringone stringone;
-            ucICRICF icricf = NuovaPagina(new DateTime(2005, 3, 10), out anagrafica, out stringone);
+            ucICRICF icricf = NuovaPagina(out anagrafica);
             CompilaDichiarazioneCompleta(icricf);
-            DateTime prima = DateTime.Now.AddSeconds(-1);
 
-            try
-            {
-                new StampaModelloICRICF(stringone, anagrafica, icricf);
-            }
-            catch (Win32Exception)
-            {
-                // Process.Start of the .pdf under Mono, after the file is written (as frmPrincipale).
-            }
-
-            FileInfo pdf = new DirectoryInfo(Program.PercorsoTempPdf).GetFiles("pdf_*.pdf")
-                .OrderByDescending(f => f.LastWriteTime).First();
-            Assert.That(pdf.LastWriteTime, Is.GreaterThanOrEqualTo(prima));
-            byte[] contenuto = File.ReadAllBytes(pdf.FullName);
-            Assert.AreNotEqual(0, contenuto[contenuto.Length - 1], "zero bytes after the PDF");
-            string testo = Regex.Replace(TestoPdf(pdf.FullName), @"\s+", " ");
+            string testo = Regex.Replace(FinestraDiProva.Stampa(this.finestra), @"\s+", " ");
             StringAssert.Contains("Mod. ICRIC/frequenza 2014 1 di", testo);
             StringAssert.Contains("Io sottoscritto MARIO ROSSI", testo);
             StringAssert.Contains("e io sottoscritto in qualità di altro genitore LAURA BIANCHI", testo);
@@ -331,8 +295,7 @@ namespace Dichiarazioni2014.Tests
         public void FlagMinoreEtaCompresa_DallaDataDiNascitaAllaPresentazione(string nascita, bool atteso)
         {
             ucAnagrafica anagrafica;
-            Stringone stringone;
-            ucICRICF icricf = NuovaPagina(DateTime.Parse(nascita), out anagrafica, out stringone);
+            ucICRICF icricf = NuovaPagina(DateTime.Parse(nascita), out anagrafica);
 
             Assert.AreEqual(atteso, icricf.FlagMinoreEtaCompresa);
         }
@@ -341,8 +304,7 @@ namespace Dichiarazioni2014.Tests
         public void Controlla_MinoreFuoriEtaSenzaCentri_NessunaFrequenzaDichiarata()
         {
             ucAnagrafica anagrafica;
-            Stringone stringone;
-            ucICRICF icricf = NuovaPagina(new DateTime(1997, 6, 15), out anagrafica, out stringone);
+            ucICRICF icricf = NuovaPagina(new DateTime(1997, 6, 15), out anagrafica);
             CompilaDichiarazioneCompleta(icricf);
             icricf.IstitutoClasseAnnoInCorso.Denominazione = "";
             icricf.FlagFrequenzaCorsi = StatoFrequenzaCorsi.NonSpecificato;

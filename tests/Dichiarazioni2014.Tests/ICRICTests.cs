@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Dichiarazioni2014;
 using Dichiarazioni2014.BusinesEntityLayer;
 using Dichiarazioni2014.Front_End;
-using Dichiarazioni2014.Report;
 using NUnit.Framework;
 using ValidazioneDichiarazioneResponsabilita;
 
@@ -37,28 +34,31 @@ namespace Dichiarazioni2014.Tests
             return radice + Verificatore.CarattereControllo(radice);
         }
 
-        /// <summary>The pages as frmPrincipale creates them for an ICRIC Stringa.</summary>
-        private static ucICRIC NuovaPagina(string sesso, DateTime dataNascita, int flagIndennita, out ucAnagrafica anagrafica)
-        {
-            string cf = CodiceFiscale(sesso == "F" ? "BNCLRA45A41H501X" : "RSSMRA45A01H501X");
-            Stringone stringone = NuovoStringone(flagIndennita, cf);
-            anagrafica = new ucAnagrafica(stringone);
-            anagrafica.Cognome = sesso == "F" ? "BIANCHI" : "ROSSI";
-            anagrafica.Nome = sesso == "F" ? "LAURA" : "MARIO";
-            anagrafica.Sesso = sesso;
-            anagrafica.DataNascita = dataNascita;
-            anagrafica.CodiceFiscaleRientrato = cf;
-            anagrafica.DataPresentazione = PRESENTAZIONE;
-            anagrafica.FlagAssenzaDatiResidenzaDichiarante = 1;
+        private frmPrincipale finestra;
 
-            ucICRIC icric = new ucICRIC(stringone);
-            icric.DataNascitaTitolare = anagrafica.DataNascita;
-            icric.DataPresentazioneDichiarazione = anagrafica.DataPresentazione;
-            icric.MostraSelezioneCertificatoMedico = !anagrafica.FlagRappresentanteLegale;
-            return icric;
+        [TearDown]
+        public void Chiudi()
+        {
+            if (this.finestra != null)
+                this.finestra.Dispose();
+            this.finestra = null;
         }
 
-        private static ucICRIC NuovaPagina(out ucAnagrafica anagrafica)
+        /// <summary>
+        /// The main window with an ICRIC Stringa: "Avanti" opens the ICRIC page (with frequenza,
+        /// the one that ucICRICF embeds).
+        /// </summary>
+        private ucICRIC NuovaPagina(string sesso, DateTime dataNascita, int flagIndennita, out ucAnagrafica anagrafica)
+        {
+            string cf = CodiceFiscale((sesso == "F" ? "BNCLRA" : "RSSMRA") + (dataNascita.Year % 100).ToString("00") + "ABCDEHLMPRST"[dataNascita.Month - 1]
+                + (dataNascita.Day + (sesso == "F" ? 40 : 0)).ToString("00") + "H501X");
+            this.finestra = FinestraDiProva.Apri(NuovoStringone(flagIndennita, cf).Stringa, cf);
+            anagrafica = this.finestra.Anagrafica;
+            UserControl pagina = FinestraDiProva.Avanti<UserControl>(this.finestra, sesso == "F" ? "BIANCHI" : "ROSSI", sesso == "F" ? "LAURA" : "MARIO", sesso, dataNascita, PRESENTAZIONE);
+            return flagIndennita == 2 ? ((ucICRICF)pagina).DatiModelloBase : (ucICRIC)pagina;
+        }
+
+        private ucICRIC NuovaPagina(out ucAnagrafica anagrafica)
         {
             return NuovaPagina("M", new DateTime(1945, 1, 1), 1, out anagrafica);
         }
@@ -115,42 +115,12 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICRIC icric = NuovaPagina(sesso, new DateTime(1945, 1, 1), 1, out anagrafica);
             CompilaCasoBase(icric);
-            Stringone stringone = NuovoStringone(1, anagrafica.CodiceFiscaleRientrato);
-            DateTime prima = DateTime.Now.AddSeconds(-1);
 
-            try
-            {
-                new StampaModelloICRIC(stringone, anagrafica, icric);
-            }
-            catch (Win32Exception)
-            {
-                // Process.Start of the .pdf under Mono, after the file is written (as frmPrincipale).
-            }
-
-            FileInfo pdf = new DirectoryInfo(Program.PercorsoTempPdf).GetFiles("pdf_*.pdf")
-                .OrderByDescending(f => f.LastWriteTime).First();
-            Assert.That(pdf.LastWriteTime, Is.GreaterThanOrEqualTo(prima));
-            string testo = TestoPdf(pdf.FullName);
+            string testo = FinestraDiProva.Stampa(this.finestra);
             StringAssert.Contains("Mod. ICRIC 2014 1 di", testo);
             StringAssert.Contains(frase + " a titolo gratuito", testo);
             StringAssert.Contains("dal 01/03/2013 al 20/03/2013", testo);
             StringAssert.Contains("Indennita di accompagnamento", testo);
-        }
-
-        private static string TestoPdf(string file)
-        {
-            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + file + "\" -")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                StandardOutputEncoding = System.Text.Encoding.UTF8
-            };
-            using (Process processo = Process.Start(info))
-            {
-                string testo = processo.StandardOutput.ReadToEnd();
-                processo.WaitForExit();
-                return testo;
-            }
         }
 
         #endregion
