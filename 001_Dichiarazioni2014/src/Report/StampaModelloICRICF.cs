@@ -240,8 +240,6 @@ namespace Dichiarazioni2014.Report
                 string NomeTempFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-hh_mm_ss") + ".pdf";
                 FileStream Fss = new FileStream(Program.PercorsoTempPdf + NomeTempFile, FileMode.Create);
 
-                // Slip mended: GetBuffer() is the whole internal array, zero bytes after the PDF
-                // included; ToArray() gives only what the document wrote, as StampaModelloICRIC does.
                 byte[] contenuto = stream.ToArray();
                 Fss.Write(contenuto, 0, contenuto.Length);
                 Fss.Close();
@@ -475,9 +473,6 @@ namespace Dichiarazioni2014.Report
                 // section heading.
                 if (datiFrequenza.FlagIstruzioneObbligatoria == 1)
                 {
-                    // Slip mended: the italic note was printed here a second time; the one above
-                    // the branch is kept.
-
                     p = new iTextSharp.text.Paragraph();
                   
                     p.Alignment = Element.ALIGN_CENTER;
@@ -672,7 +667,6 @@ namespace Dichiarazioni2014.Report
                     p = new iTextSharp.text.Paragraph();
                     p.Add(new Chunk("Frequenta/ha frequentato centri di formazione o addestramento finalizzato al reinserimento, centri specializzati nel trattamento terapeutico o di riabilitazione pubblici o privati in regime convenzionale dal " + datiFrequenza.DataInizioFrequentazioneCorsi.ToString("dd/MM/yyyy"), this.oFontNormal_10));
                     document.Add(p);
-                    // Slip mended: the courses were never printed; each one goes to ScriviFrequenzaCorso.
                     ScriviFrequenzaCorso(datiFrequenza.InfoCorsi, "Corso o centro frequentato", ref document);
 
                     p = new iTextSharp.text.Paragraph();
