@@ -73,6 +73,7 @@ namespace Dichiarazioni2014.Front_End
             this.rbItalia.AutoSize = true;
             this.rbItalia.Location = new System.Drawing.Point(3, 2);
             this.rbItalia.Name = "rbItalia";
+            this.rbItalia.Size = new System.Drawing.Size(60, 17);
             this.rbItalia.TabIndex = 0;
             this.rbItalia.Text = "Italia";
             this.rbItalia.CheckedChanged += new System.EventHandler(this.rbResidenza_CheckedChanged);
@@ -82,6 +83,7 @@ namespace Dichiarazioni2014.Front_End
             this.rbEstero.AutoSize = true;
             this.rbEstero.Location = new System.Drawing.Point(90, 2);
             this.rbEstero.Name = "rbEstero";
+            this.rbEstero.Size = new System.Drawing.Size(70, 17);
             this.rbEstero.TabIndex = 1;
             this.rbEstero.Text = "Estero";
             // 
