@@ -68,14 +68,6 @@ namespace Dichiarazioni2014.Tests
             periodo.DataAl.Value = al;
         }
 
-        /// <summary>
-        /// L'utente apre la scheda dell'anno in corso (solo la scheda visibile si controlla).
-        /// </summary>
-        private static void MostraAnnoCorrente(ucICLAV iclav)
-        {
-            ((TabControl)iclav.Controls.Find("tabControl", true)[0]).SelectedIndex = 1;
-        }
-
         private static string[] Controlla(ucICLAV iclav, ucAnagrafica anagrafica)
         {
             Hashtable errori = new Hashtable();
@@ -97,7 +89,6 @@ namespace Dichiarazioni2014.Tests
             iclav.AnnoPrecedente.HasLavoroDipendente = true;
             AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Dipendente, 1500m, new DateTime(2013, 1, 1), new DateTime(2013, 4, 30));
             AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Dipendente, 2500m, new DateTime(2013, 6, 1), new DateTime(2013, 10, 31));
-            MostraAnnoCorrente(iclav);
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = true;
 
             CollectionAssert.IsEmpty(Controlla(iclav, anagrafica));
@@ -111,7 +102,6 @@ namespace Dichiarazioni2014.Tests
             ucICLAV iclav = CreaPagina(sesso, 1950, false, out anagrafica);
             iclav.AnnoPrecedente.HasLavoroAutonomo = true;
             AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Autonomo, 1234.5m, new DateTime(2013, 2, 1), new DateTime(2013, 3, 31));
-            MostraAnnoCorrente(iclav);
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = true;
 
             string testo = FinestraDiProva.Stampa(this.finestra);
@@ -148,7 +138,6 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICLAV iclav = CreaPagina(1950, out anagrafica);
             iclav.AnnoPrecedente.IsNessunaAttivitaLavorativa = true;
-            MostraAnnoCorrente(iclav);
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = false;
             iclav.AnnoCorrente.HasLavoroAutonomo = true;
             AggiungiPeriodo(iclav.AnnoCorrente.Attivita2012Autonomo, 100m, new DateTime(2014, 1, 1), new DateTime(2014, 6, 30));
@@ -164,7 +153,6 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICLAV iclav = CreaPagina(1950, out anagrafica);
             iclav.AnnoPrecedente.HasLavoroAutonomo = true;
-            MostraAnnoCorrente(iclav);
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = false;
 
             CollectionAssert.AreEqual(new[]
@@ -194,7 +182,6 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICLAV iclav = CreaPagina(annoNascita, out anagrafica);
             iclav.AnnoPrecedente.IsNessunaAttivitaLavorativa = true;
-            MostraAnnoCorrente(iclav);
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = false;
 
             Assert.AreEqual(errori, Controlla(iclav, anagrafica).Length);
@@ -208,7 +195,6 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICLAV iclav = CreaPagina(1950, out anagrafica);
             iclav.AnnoPrecedente.IsNessunaAttivitaLavorativa = true;
-            MostraAnnoCorrente(iclav);
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = false;
             iclav.AnnoCorrente.IsLavoroAutonomo = true;
             iclav.AnnoCorrente.ImponibileLavoroAutonomo = 800m;

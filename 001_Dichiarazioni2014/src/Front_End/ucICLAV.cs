@@ -346,9 +346,9 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                     if (!chkCertificatoMedico.Checked)
                     {
                         ControllaAnnoIclav(this.ucAnnoICLAVPrecedente, ref startIndex, ref elencoErrori);
-                        // The current year is checked only while its control is visible and
-                        // enabled.
-                        if (this.ucAnnoICLAVCorrente.Visible && this.ucAnnoICLAVCorrente.Enabled)
+                        // The current year is checked only while its tab is on the page (not
+                        // removed by the 65-years rule) and its control is enabled.
+                        if (this.FlagCompilazioneAnnoCorrente && this.ucAnnoICLAVCorrente.Enabled)
                             ControllaAnnoCorrenteIclav(this.ucAnnoICLAVCorrente, ref startIndex, ref elencoErrori, anagrafica.DataNascita);
 
                     }
