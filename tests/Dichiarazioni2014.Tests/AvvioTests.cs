@@ -44,6 +44,15 @@ namespace Dichiarazioni2014.Tests
             return finestra;
         }
 
+        /// <summary>
+        /// The first 15 characters of sedici with their check character.
+        /// </summary>
+        internal static string CodiceFiscale(string sedici)
+        {
+            string radice = sedici.Substring(0, 15);
+            return radice + Verificatore.CarattereControllo(radice);
+        }
+
         internal static void Clicca(frmPrincipale finestra, string pulsante)
         {
             ((Button)finestra.Controls.Find(pulsante, true)[0]).PerformClick();

@@ -21,12 +21,6 @@ namespace Dichiarazioni2014.Tests
 
         #region Aiuti
 
-        private static string CodiceFiscale(string sedici)
-        {
-            string radice = sedici.Substring(0, 15);
-            return radice + Verificatore.CarattereControllo(radice);
-        }
-
         private static Stringone NuovoStringone(string codiceFiscale)
         {
             string cifre = "000112345678920141" + "120";
@@ -49,7 +43,7 @@ namespace Dichiarazioni2014.Tests
         /// </summary>
         private ucICRICF NuovaPagina(DateTime dataNascita, out ucAnagrafica anagrafica)
         {
-            string cf = CodiceFiscale("VRDLCU" + (dataNascita.Year % 100).ToString("00") + "ABCDEHLMPRST"[dataNascita.Month - 1] + dataNascita.Day.ToString("00") + "H501X");
+            string cf = FinestraDiProva.CodiceFiscale("VRDLCU" + (dataNascita.Year % 100).ToString("00") + "ABCDEHLMPRST"[dataNascita.Month - 1] + dataNascita.Day.ToString("00") + "H501X");
             this.finestra = FinestraDiProva.Apri(NuovoStringone(cf).Stringa, cf);
             anagrafica = this.finestra.Anagrafica;
             return FinestraDiProva.Avanti<ucICRICF>(this.finestra, "VERDI", "LUCA", "M", dataNascita, PRESENTAZIONE);
@@ -62,7 +56,7 @@ namespace Dichiarazioni2014.Tests
 
         private static void Genitore(ucDatiAnagrafici dati, string cf, string cognome, string nome, DateTime nascita)
         {
-            dati.CodiceFiscale = CodiceFiscale(cf);
+            dati.CodiceFiscale = FinestraDiProva.CodiceFiscale(cf);
             dati.Cognome = cognome;
             dati.Nome = nome;
             dati.DataNascita = nascita;

@@ -28,12 +28,6 @@ namespace Dichiarazioni2014.Tests
             return new Stringone(cifre + Verificatore.CarattereControllo(cifre), codiceFiscale);
         }
 
-        private static string CodiceFiscale(string sedici)
-        {
-            string radice = sedici.Substring(0, 15);
-            return radice + Verificatore.CarattereControllo(radice);
-        }
-
         private frmPrincipale finestra;
 
         [TearDown]
@@ -50,7 +44,7 @@ namespace Dichiarazioni2014.Tests
         /// </summary>
         private ucICRIC NuovaPagina(string sesso, DateTime dataNascita, int flagIndennita, out ucAnagrafica anagrafica)
         {
-            string cf = CodiceFiscale((sesso == "F" ? "BNCLRA" : "RSSMRA") + (dataNascita.Year % 100).ToString("00") + "ABCDEHLMPRST"[dataNascita.Month - 1]
+            string cf = FinestraDiProva.CodiceFiscale((sesso == "F" ? "BNCLRA" : "RSSMRA") + (dataNascita.Year % 100).ToString("00") + "ABCDEHLMPRST"[dataNascita.Month - 1]
                 + (dataNascita.Day + (sesso == "F" ? 40 : 0)).ToString("00") + "H501X");
             this.finestra = FinestraDiProva.Apri(NuovoStringone(flagIndennita, cf).Stringa, cf);
             anagrafica = this.finestra.Anagrafica;
