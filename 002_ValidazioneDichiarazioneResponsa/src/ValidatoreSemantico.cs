@@ -19,10 +19,8 @@ namespace ValidazioneDichiarazioneResponsabilita
         public Utility.StatoValidazione Valida()
         {
             string controlloValiditaData = "";
-            // Holds the holder's birth year from the last declaration whose birth date parsed. It
-            // is never reset at the top of the loop, so a declaration whose date fails to parse
-            // reuses the previous declaration's year in the year-count checks. Zero means no date
-            // has parsed yet.
+            // Holds the holder's birth year of the current declaration, reset at the top of the
+            // loop. Zero means its birth date has not parsed.
             int annoNascitaSIZE = 0;
             // Controls whether the string-based model checks run. It is set again for every
             // declaration from the outcome of the formal string check.
@@ -184,6 +182,7 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                 foreach (XElement dich in xmlDoc.Elements("Pacchetto").Elements("Dichiarazioni"))
                 {
+                        annoNascitaSIZE = 0;
                         // Any exception inside one declaration, such as a missing required element
                         // or an unparsable date in ParseExact, becomes a single blocking error for
                         // that declaration. The loop then moves on to the next one. Checks already
@@ -737,11 +736,9 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     }
 
 
-                                    // The inner Element("AttLavorativa") is read from an
-                                    // AttLavorativa element itself. When that child is absent the
-                                    // lambda throws, which is why the count is wrapped in an empty
-                                    // catch and M31 is silently not raised.
-                                    var controlloFlagAttLavPeriodoIclavSELECT = dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Elements("AttLavorativa").Where(a => a.Elements("Periodi_ICLAV").Count() > 1).Where(attLavorativa => attLavorativa.Element("AttLavorativa").Element("FlagAttLav").Value == "0");
+                                    // An activity without FlagAttLav throws in the lambda; the
+                                    // empty catch then leaves M31 unraised.
+                                    var controlloFlagAttLavPeriodoIclavSELECT = dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Elements("AttLavorativa").Where(a => a.Elements("Periodi_ICLAV").Count() > 1).Where(attLavorativa => attLavorativa.Element("FlagAttLav").Value == "0");
 
                                     try
                                     {
@@ -1821,10 +1818,10 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                     if (!Verificatore.LuogoNascitaCongruo(rappLegale.Element("DatiAnagrafici_IF").Element("CF_rientrato").Value.Trim(), luogoNascitaDatoDaControllare, rappLegale.Element("ProvinciaNascita").Value.Trim(), rappLegale.Element("StatoNascita").Value.Trim(), ref xmlComuni, ref controlloValiditaData))
                                                                     {
                                                                         Utility.AggiungiErrore(soggettoPresentazione, "Warning - " + controlloValiditaData, '£');
+                                                                        flagPresenzaErroriNonBloccanti = true;
                                                                         if (valoreRitorno != Utility.StatoValidazione.ErroriBloccanti)
                                                                         {
                                                                             valoreRitorno = Utility.StatoValidazione.ErroriNonBloccanti;
-                                                                            flagPresenzaErroriNonBloccanti = true;
                                                                         }
                                                                     }
                                                                 }
@@ -2354,7 +2351,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             DataFine = string.IsNullOrEmpty(p.Element("DataFine_ACC_AS_PS").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ACC_AS_PS").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture)
                                                         }).ToList();
                                                         //CONTROLLO PERIODI STRETTI
-                                                        if (listaTuttiPeriodiRetta.Where(p => p.DataFine < p.DataInizio).Count() > 0)
+                                                        if (listaTuttiPeriodiRetta.Where(p => p.DataFine <= p.DataInizio).Count() > 0)
                                                         {
                                                             Utility.AggiungiErrore(soggettoPresentazione, "M49  | Data fine periodo antecedente/coincidente alla/con la  data inizio periodo non ammessa", '£');
                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;

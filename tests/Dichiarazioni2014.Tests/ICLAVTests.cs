@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -92,6 +93,30 @@ namespace Dichiarazioni2014.Tests
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = true;
 
             CollectionAssert.IsEmpty(Controlla(iclav, anagrafica));
+        }
+
+        [Test]
+        public void Stampa_ConErroreNelDocumento_NessunPdfEMessaggio()
+        {
+            ucAnagrafica anagrafica;
+            ucICLAV iclav = CreaPagina(1950, out anagrafica);
+            iclav.AnnoPrecedente.IsNessunaAttivitaLavorativa = true;
+            iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = true;
+            FinestraDiProva.Clicca(this.finestra, "btnControlla");
+            int pdf = Directory.GetFiles(Program.PercorsoTempPdf).Length;
+            object denominazione = Properties.Settings.Default["Denominazione"];
+            Properties.Settings.Default["Denominazione"] = null;
+            try
+            {
+                FinestraDiProva.Clicca(this.finestra, "btnStampa");
+            }
+            finally
+            {
+                Properties.Settings.Default["Denominazione"] = denominazione;
+            }
+
+            StringAssert.StartsWith("Stampa non riuscita", FinestraDiProva.Messaggio(this.finestra));
+            Assert.AreEqual(pdf, Directory.GetFiles(Program.PercorsoTempPdf).Length);
         }
 
         [TestCase("M", "ROSSI MARIO", "Il sottoscritto", "il pensionato sotto indicato")]
@@ -188,7 +213,8 @@ namespace Dichiarazioni2014.Tests
         }
 
         [TestCase(2014, 1, 1, 2014, 12, 31, null, TestName = "AttivitaInCorso_DalPrimoGennaio2014_NessunErrore")]
-        [TestCase(2014, 3, 1, 2014, 12, 31, "Verificare data per il lavoro autonomo anno 2014.", TestName = "AttivitaInCorso_InizioDopoIl1Gennaio2014_Errore")]
+        [TestCase(2014, 3, 1, 2014, 12, 31, null, TestName = "AttivitaInCorso_InizioDopoIl1Gennaio2014_NessunErrore")]
+        [TestCase(2015, 1, 2, 2015, 3, 1, "Verificare data per il lavoro autonomo anno 2014.", TestName = "AttivitaInCorso_InizioOltreIl2014_Errore")]
         [TestCase(2014, 1, 1, 2015, 3, 1, "Attenzione, le date dei periodi non possono essere maggiori del 31/12/2014, anno 2014.", TestName = "AttivitaInCorso_FineOltreIl2014_Errore")]
         public void AttivitaInCorso_LimiteDate(int a1, int m1, int g1, int a2, int m2, int g2, string errore)
         {

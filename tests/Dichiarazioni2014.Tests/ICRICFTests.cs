@@ -164,17 +164,20 @@ namespace Dichiarazioni2014.Tests
             Assert.AreEqual(0, errori.Count, Testo(errori));
         }
 
-        [Test]
-        public void Stampa_PdfConRappresentantiRicoveriScuolaECorsi()
+        [TestCase("BNCLRA72A41H501X")]
+        [TestCase("BNCLRA72A4MH501X", TestName = "Stampa_SecondoGenitoreConOmocodiaNelGiorno_PdfCompleto")]
+        public void Stampa_PdfConRappresentantiRicoveriScuolaECorsi(string codiceFiscaleMadre)
         {
             ucAnagrafica anagrafica;
             ucICRICF icricf = NuovaPagina(out anagrafica);
             CompilaDichiarazioneCompleta(icricf);
+            icricf.DatiRappresentanteLegale.DatiAnagraficiRL2.CodiceFiscale = FinestraDiProva.CodiceFiscale(codiceFiscaleMadre);
 
             string testo = Regex.Replace(FinestraDiProva.Stampa(this.finestra), @"\s+", " ");
             StringAssert.Contains("Mod. ICRIC/frequenza 2014 1 di", testo);
             StringAssert.Contains("Io sottoscritto MARIO ROSSI", testo);
             StringAssert.Contains("e io sottoscritto in qualità di altro genitore LAURA BIANCHI", testo);
+            StringAssert.Contains("nata il 01/01/1972", testo);
             StringAssert.Contains("con documento di riconoscimento PASSAPORTO numero YA7654321", testo);
             StringAssert.Contains("non è stato ricoverato", testo);
             StringAssert.Contains("Frequenta la scuola dell' obbligo.", testo);

@@ -44,12 +44,14 @@ namespace Dichiarazioni2014.Front_End
 		}
 
         /// <summary>
-        /// Copies only the mechanographic code, tax code, name, legal seat, structure type and
-        /// telephone; other contacts and the residence data are not copied.
+        /// Copies only the mechanographic code, tax code (with its codice fiscale / partita IVA
+        /// choice), name, legal seat, structure type and telephone; other contacts and the
+        /// residence data are not copied.
         /// </summary>
         public void assignValues(ucStrutturaDidattica ucSD)
         {
             this.CodiceMeccanografico = ucSD.CodiceMeccanografico;
+            this.IndiceComboCodFisPartitaIva = ucSD.IndiceComboCodFisPartitaIva;
             this.CodiceFiscale = ucSD.CodiceFiscale;
             this.Denominazione = ucSD.Denominazione;
             this.SedeLegale = ucSD.SedeLegale;
@@ -248,7 +250,7 @@ namespace Dichiarazioni2014.Front_End
                     // passes the length check and is then tested for being numeric.
                     if (txtCodFisIva.Text.Length < 11)
                     {
-                        elencoErrori.Add(progElencoErrori++, "Il valore immesso per 'Partita Iva' non è valido.");
+                        elencoErrori.Add(progElencoErrori++, infoContesto + "Il valore immesso per 'Partita Iva' non è valido.");
                     }
                     else
                     {

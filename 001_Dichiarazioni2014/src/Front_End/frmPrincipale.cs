@@ -121,6 +121,7 @@ namespace Dichiarazioni2014.Front_End
         /// <summary>
         /// Prints the declaration. The report opens the PDF with the system's viewer; where there
         /// is none (Mono raises Win32Exception) the PDF is saved all the same, and its path is shown.
+        /// A report that fails while it is written saves no PDF, and the error is shown.
         /// </summary>
         private void btnStampa_Click(object sender, EventArgs e)
         {
@@ -135,6 +136,11 @@ namespace Dichiarazioni2014.Front_End
             }
             catch (Win32Exception)
             {
+            }
+            catch (Exception ex)
+            {
+                this.lblMessaggio.Text = "Stampa non riuscita: " + ex.Message;
+                return;
             }
             this.lblMessaggio.Text = "PDF salvato in " + UltimoPdf();
         }

@@ -114,9 +114,8 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                 this.txtIntestazione.Visible = value;
                 
-                // The height changes only when visibility actually switches from shown to hidden,
-                // so setting the same value twice never shrinks the control twice. Going back from
-                // hidden to shown leaves the height as it is.
+                // The height changes only when visibility actually switches, so setting the same
+                // value twice never shrinks the control twice; going back to shown restores it.
                 if ((VecchioStato && this.chkCertificatoMedico.Visible) || (!VecchioStato && !this.chkCertificatoMedico.Visible))
                 {
                 }
@@ -127,6 +126,10 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                     {
 
                         this.Height = this.Height - this.chkCertificatoMedico.Height - this.txtIntestazione.Height;
+                    }
+                    else
+                    {
+                        this.Height = this.Height + this.chkCertificatoMedico.Height + this.txtIntestazione.Height;
                     }
                 }
             }
@@ -540,6 +543,9 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                     return;
                 }
 
+                // Each period starts from its own colour (a zero amount is marked) and keeps a
+                // mark once one overlap is found.
+                ucCompareKey.BackColor = ControllaImporto(ucCompareKey.Importo) ? Color.Gainsboro : Color.RosyBrown;
                 foreach (DictionaryEntry diVolore in _listaPeriodiGlobale)
                 {
                     ucAttLavICLAV2014 ucCompareVolore = (ucAttLavICLAV2014)diVolore.Value;
@@ -555,7 +561,6 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                     }
                     else
                     {
-                        ucCompareKey.BackColor = Color.Gainsboro;
                         if ((ucCompareKey.DataAl.Value >= ucCompareVolore.DataDal.Value) && (ucCompareKey.DataAl.Value <= ucCompareVolore.DataAl.Value))
                         {
                             ucCompareKey.BackColor = Color.RosyBrown;
@@ -563,7 +568,6 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                         }
                         else
                         {
-                            ucCompareKey.BackColor = Color.Gainsboro;
                         }
                     }
                 }
@@ -677,7 +681,7 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                 }
                 else
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalAutonomo, new DateTime(2014, 1, 1));
+                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalAutonomo, new DateTime(2014, 12, 31));
                 }
 
                 if (Scelta > 0)
@@ -706,7 +710,7 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                 }
                 else
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalDipendente, new DateTime(2014, 1, 1));
+                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalDipendente, new DateTime(2014, 12, 31));
                 }
 
                 if (Scelta > 0)
@@ -733,7 +737,7 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
                 }
                 else
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalLegge, new DateTime(2014, 1, 1));
+                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalLegge, new DateTime(2014, 12, 31));
                 }
 
                 if (Scelta > 0)
@@ -829,9 +833,10 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             this.AnnoPrecedente.FlagAnno = 1;
             this.AnnoCorrente.FlagAnno = 0;
 
-            // Substring throws when the tax code is shorter than 8 characters, and int.Parse
-            // throws when those two characters are not digits, so SetControl fails on such a code.
-            int AnnoComCodPar = int.Parse(stringone.CodiceFiscale.Substring(6, 2));
+            // Substring throws when the tax code is shorter than 8 characters; omocodia letters in
+            // the year leave AnnoComCodPar at 0.
+            int AnnoComCodPar;
+            int.TryParse(stringone.CodiceFiscale.Substring(6, 2), out AnnoComCodPar);
             this.AnnoEmissione = stringone.AnnoEmissione;
 
         }

@@ -134,10 +134,14 @@ namespace Dichiarazioni2014.Front_End
 
                 this.txtIntestazione.Visible = value;
 
-                // The height changes only when the checkbox goes from shown to hidden.
+                // The height changes only when the checkbox goes from shown to hidden, and back.
                 if (VecchioStato && !this.chkCertificatoMedico.Visible)
                 {
                     this.Height = this.Height - this.chkCertificatoMedico.Height - this.txtIntestazione.Height;
+                }
+                else if (!VecchioStato && this.chkCertificatoMedico.Visible)
+                {
+                    this.Height = this.Height + this.chkCertificatoMedico.Height + this.txtIntestazione.Height;
                 }
             }
         }

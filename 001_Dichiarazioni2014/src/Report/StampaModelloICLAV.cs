@@ -55,6 +55,9 @@ namespace Dichiarazioni2014.Report
             FooterPdfPageNumberEventHandler eventFooter = new FooterPdfPageNumberEventHandler(2, 0);
             writer.PageEvent = eventFooter;
 
+            // Set at the end of the try block: a document that failed halfway is neither saved
+            // nor opened, and the error reaches the caller.
+            bool documentoCompleto = false;
             try
             {
                 #region Apertura documento e scrittura intestazione
@@ -194,8 +197,8 @@ namespace Dichiarazioni2014.Report
 
                         // Periods print in the enumeration order of the dictionary keys. Empty
                         // slots hold null and are skipped; DataDal and DataAl are read with
-                        // .Value, so a filled period missing either date throws and is caught by
-                        // the empty catch below.
+                        // .Value, so a filled period missing either date throws and no PDF is
+                        // saved.
                         foreach (Int32 key in ModelloIclav.AnnoPrecedente.Attivita2011Autonomo.ListaImponibiliPeriodi.Keys)
                         {
                             ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoPrecedente.Attivita2011Autonomo.ListaImponibiliPeriodi[key];
@@ -363,9 +366,11 @@ namespace Dichiarazioni2014.Report
                 // The footer receives the same provider type and name as the opening certificate
                 // paragraph, so signer and certifier match.
                 ScriviFooter(tid.GetTipoFornitore(Properties.Settings.Default.TipoUtente) + " " + StrDenominazione, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
+                documentoCompleto = true;
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -374,16 +379,19 @@ namespace Dichiarazioni2014.Report
                 // truncated, unreadable file.
                 document.Close();
 
-                //Scrivo il buffer in un file
-                string NomeFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-hh_mm_ss") + ".pdf";
-                FileStream fileStream = new FileStream(Program.PercorsoTempPdf + NomeFile, FileMode.Create);
-                byte[] contenuto = memoryStream.ToArray();
-                fileStream.Write(contenuto, 0, contenuto.Length);
-                fileStream.Close();
+                if (documentoCompleto)
+                {
+                    //Scrivo il buffer in un file
+                    string NomeFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-HH_mm_ss") + ".pdf";
+                    FileStream fileStream = new FileStream(Program.PercorsoTempPdf + NomeFile, FileMode.Create);
+                    byte[] contenuto = memoryStream.ToArray();
+                    fileStream.Write(contenuto, 0, contenuto.Length);
+                    fileStream.Close();
 
-                // Starting the PDF path as a process opens it with whatever program the shell
-                // associates with .pdf.
-                new Process { StartInfo = { FileName = Program.PercorsoTempPdf + NomeFile } }.Start();
+                    // Starting the PDF path as a process opens it with whatever program the shell
+                    // associates with .pdf.
+                    new Process { StartInfo = { FileName = Program.PercorsoTempPdf + NomeFile } }.Start();
+                }
 
                 memoryStream.Close();
             }

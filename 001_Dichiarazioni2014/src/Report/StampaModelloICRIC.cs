@@ -38,6 +38,9 @@ namespace Dichiarazioni2014.Report
             // them and the year sections use them later.
             string p = "è ricoverato";
             string r = "è stato ricoverato";
+            // Set at the end of the try block: a document that failed halfway is neither saved
+            // nor opened, and the error reaches the caller.
+            bool documentoCompleto = false;
             try
             {
                 document.Open();
@@ -170,8 +173,8 @@ namespace Dichiarazioni2014.Report
                                 continue;
                             }
                             // DataDal and DataAl are read through .Value, so every non-null period
-                            // must have both dates set. A missing date throws here, the catch
-                            // swallows it, and the PDF ends at this point.
+                            // must have both dates set. A missing date throws here and no PDF is
+                            // saved.
                             document.Add(Funzioni.AddParagrafo(" dal " + periodo.DataDal.Value.ToString("dd/MM/yyyy") + " al " + periodo.DataAl.Value.ToString("dd/MM/yyyy"), this.oFontNormal_10, true, Funzioni.ALIGNEMENT.LEFT));
                         }
                     }
@@ -211,28 +214,30 @@ namespace Dichiarazioni2014.Report
                     }
                 }
                 this.ScriviFooter(tipoFornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + str5, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
-                
+                documentoCompleto = true;
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
                 // The document must be closed before outputStream.ToArray(), because closing is
                 // what flushes the PDF into the memory stream.
                 document.Close();
-                // The name uses "hh", a 12-hour clock with no AM/PM, so 09:15:30 and 21:15:30 on
-                // the same day both give pdf_yyyyMMdd-09_15_30.pdf. FileMode.Create then
-                // overwrites the earlier file, as it also does for two prints within the same
-                // second.
-                string fileName = "pdf_" + DateTime.Now.ToString("yyyyMMdd-hh_mm_ss") + ".pdf";
-                FileStream stream2 = new FileStream(Program.PercorsoTempPdf + fileName, FileMode.Create);
-                byte[] contenuto = outputStream.ToArray();
-                stream2.Write(contenuto, 0, contenuto.Length);
-                stream2.Close();
-                // Starting a process with the .pdf path as FileName opens it in whatever program
-                // the shell associates with .pdf.
-                new Process { StartInfo = { FileName = Program.PercorsoTempPdf + fileName } }.Start();
+                if (documentoCompleto)
+                {
+                    // FileMode.Create overwrites a file of the same name, as two prints within the
+                    // same second give.
+                    string fileName = "pdf_" + DateTime.Now.ToString("yyyyMMdd-HH_mm_ss") + ".pdf";
+                    FileStream stream2 = new FileStream(Program.PercorsoTempPdf + fileName, FileMode.Create);
+                    byte[] contenuto = outputStream.ToArray();
+                    stream2.Write(contenuto, 0, contenuto.Length);
+                    stream2.Close();
+                    // Starting a process with the .pdf path as FileName opens it in whatever program
+                    // the shell associates with .pdf.
+                    new Process { StartInfo = { FileName = Program.PercorsoTempPdf + fileName } }.Start();
+                }
                 outputStream.Close();
             }
         }

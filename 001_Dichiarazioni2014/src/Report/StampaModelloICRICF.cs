@@ -67,6 +67,9 @@ namespace Dichiarazioni2014.Report
             writer.PageEvent = foot;
             iTextSharp.text.Paragraph p;
 
+            // Set at the end of the try block: a document that failed halfway is neither saved
+            // nor opened, and the error reaches the caller.
+            bool documentoCompleto = false;
             try
             {
                 // Open() must come before any Add call, because iTextSharp does not accept content
@@ -184,7 +187,7 @@ namespace Dichiarazioni2014.Report
                     }
                 }
 
-                if (icric.FlagCompilazioneAnnoCorrente || icric.AnnoCorrente.ElencoPeriodi.ListaPeriodi.Count>=0)
+                if (icric.FlagCompilazioneAnnoCorrente || icric.AnnoCorrente.ElencoPeriodi.ListaPeriodi.Count>0)
                 {
                     document.Add(Funzioni.AddParagrafo("\n•  Anno in corso (" + Convert.ToString(icric.AnnoCorrente.Anno) + ")", this.oFontBold_10, false, Funzioni.ALIGNEMENT.LEFT));
                     testo = "non " + this.dicituraRicoveroAttuale + " " + aTitoloGratuito;
@@ -225,30 +228,33 @@ namespace Dichiarazioni2014.Report
                 // role description must have at least one character.
                 decodQualificaDich = decodQualificaDich[0].ToString().ToUpper() + decodQualificaDich.Substring(1, decodQualificaDich.Length - 1);
                 ScriviFooter(tFornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + nomeFornCaf, Anagrafica.DataPresentazione, decodQualificaDich, Anagrafica.SoggettoPresentazione, ref document);
-
+                documentoCompleto = true;
 
             }
             catch (Exception)
-            {}
+            { throw; }
             finally
             {
                 // Close() finishes the PDF inside the memory stream, so it must run before the
                 // buffer is copied to the file.
                 document.Close();
 
-                //apri il file
-                string NomeTempFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-hh_mm_ss") + ".pdf";
-                FileStream Fss = new FileStream(Program.PercorsoTempPdf + NomeTempFile, FileMode.Create);
+                if (documentoCompleto)
+                {
+                    //apri il file
+                    string NomeTempFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-HH_mm_ss") + ".pdf";
+                    FileStream Fss = new FileStream(Program.PercorsoTempPdf + NomeTempFile, FileMode.Create);
 
-                byte[] contenuto = stream.ToArray();
-                Fss.Write(contenuto, 0, contenuto.Length);
-                Fss.Close();
+                    byte[] contenuto = stream.ToArray();
+                    Fss.Write(contenuto, 0, contenuto.Length);
+                    Fss.Close();
 
-                System.Diagnostics.Process process = new System.Diagnostics.Process();
-                // Starting the file path instead of an executable lets the shell open the document
-                // with whatever viewer is registered for PDF.
-                process.StartInfo.FileName = Program.PercorsoTempPdf + NomeTempFile;
-                process.Start();
+                    System.Diagnostics.Process process = new System.Diagnostics.Process();
+                    // Starting the file path instead of an executable lets the shell open the document
+                    // with whatever viewer is registered for PDF.
+                    process.StartInfo.FileName = Program.PercorsoTempPdf + NomeTempFile;
+                    process.Start();
+                }
 
                 stream.Close();
             }
@@ -388,11 +394,12 @@ namespace Dichiarazioni2014.Report
 
             p = Funzioni.AddParagrafo(dich.Nome.Trim() + " " + dich.Cognome.Trim(), this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT);
             p.Add(" codice fiscale " + dich.CodiceFiscale);
-            // Positions 9 and 10 of the fiscal code hold the day of birth, and a value above 31
-            // marks a female holder, so "45" prints "nata" and "12" prints "nato". The code must
-            // be at least 11 characters long and those two characters must be digits, or int.Parse
-            // or Substring throws.
-            if (int.Parse(dich.CodiceFiscale.ToString().Substring(9, 2)) > 31)
+            // Positions 9 and 10 of the fiscal code hold the day of birth (omocodia letters
+            // included), and a day over 40 marks a female holder, so "45" prints "nata" and "12"
+            // prints "nato".
+            string sessoDich = string.Empty;
+            Controlli.SessoDaCodiceFiscale(dich.CodiceFiscale, ref sessoDich);
+            if (sessoDich == "F")
             {
                 p.Add(" nata il " + dich.DataNascita.ToString("dd/MM/yyyy"));
             }
@@ -751,7 +758,7 @@ namespace Dichiarazioni2014.Report
                         // Entries and values that are null are skipped. A period that is present
                         // must still have both dates.
                         if (item.Equals(null)) continue;
-                        if (item.Value.Equals(null)) continue;
+                        if (item.Value == null) continue;
                         ucPeriodo periodo = (ucPeriodo)item.Value;
 
                         p = new iTextSharp.text.Paragraph();
