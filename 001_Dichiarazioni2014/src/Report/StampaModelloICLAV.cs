@@ -368,10 +368,6 @@ namespace Dichiarazioni2014.Report
                 ScriviFooter(tid.GetTipoFornitore(Properties.Settings.Default.TipoUtente) + " " + StrDenominazione, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
                 documentoCompleto = true;
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 // Close must run before the buffer is copied, because iTextSharp writes the PDF

@@ -216,10 +216,6 @@ namespace Dichiarazioni2014.Report
                 this.ScriviFooter(tipoFornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + str5, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
                 documentoCompleto = true;
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 // The document must be closed before outputStream.ToArray(), because closing is

@@ -231,8 +231,6 @@ namespace Dichiarazioni2014.Report
                 documentoCompleto = true;
 
             }
-            catch (Exception)
-            { throw; }
             finally
             {
                 // Close() finishes the PDF inside the memory stream, so it must run before the
