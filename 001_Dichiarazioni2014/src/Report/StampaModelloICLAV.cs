@@ -42,12 +42,10 @@ namespace Dichiarazioni2014.Report
             PdfWriter writer = null;
             writer = PdfWriter.GetInstance(document, memoryStream);
 
-            // The title string passed here is repeated in ScriviHeader below; both must change
-            // together to keep the page header and first-page heading in agreement.
-            HeaderPdfPageEventHandler eventEHD = new HeaderPdfPageEventHandler(Stringone, "Dichiarazione di responsabilità ex articolo 1, comma 35, della legge 24 dicembre 2007, n.247.", Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato);
-            writer.PageEvent = eventEHD;
+            HeaderPdfPageEventHandler eventHeader = new HeaderPdfPageEventHandler(Stringone, ucICLAV.INTESTAZIONE_MODELLO_ICLAV, Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato);
+            writer.PageEvent = eventHeader;
 
-            TipoFornitore tid = new TipoFornitore();
+            TipoFornitore tipoFornitore = new TipoFornitore();
 
             // Assigning PageEvent a second time does not drop the header handler in iTextSharp:
             // the writer combines handlers, so both header and page-number footer run on every
@@ -64,39 +62,39 @@ namespace Dichiarazioni2014.Report
                 // Content can only be added after Open; the page events above must be attached
                 // before it so the first page also gets them.
                 document.Open();
-                ScriviHeader(Stringone, "Dichiarazione di responsabilità ex articolo 1, comma 35, della legge 24 dicembre 2007, n.247.", Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato, ref document);
+                ScriviHeader(Stringone, ucICLAV.INTESTAZIONE_MODELLO_ICLAV, Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato, ref document);
                 #endregion
 
                 string StrDenominazione = "";
                 // Non-CAF users are named by first and last name, CAF users by their denomination;
                 // Trim on each setting throws if the setting is null.
-                if (!tid.IsCaf(Properties.Settings.Default.TipoUtente))
+                if (!tipoFornitore.IsCaf(Properties.Settings.Default.TipoUtente))
                     StrDenominazione = Properties.Settings.Default.Nome.Trim() + " " + Properties.Settings.Default.Cognome.Trim();
                 else
                     StrDenominazione = Properties.Settings.Default.Denominazione.Trim();
 
-                string Doctor1 = "Il sottoscritto";
-                string Doctor2 = "nato";
-                string Doctor3 = "il pensionato sotto indicato";
-                string Doctor4 = "o";
+                string StrSottoscritto = "Il sottoscritto";
+                string StrNato = "nato";
+                string StrPensionato = "il pensionato sotto indicato";
+                string StrDesinenza = "o";
                 // Any value other than "F", including empty, gets the masculine wording.
                 if (Anagrafica.Sesso == "F")
                 {
-                    Doctor1 = "La sottoscritta";
-                    Doctor2 = "nata";
-                    Doctor3 = "la pensionata sotto indicata";
-                    Doctor4 = "a";
+                    StrSottoscritto = "La sottoscritta";
+                    StrNato = "nata";
+                    StrPensionato = "la pensionata sotto indicata";
+                    StrDesinenza = "a";
                 }
 
-                string StrParagrafo = "\n" + tid.GetTipoFornitore(Properties.Settings.Default.TipoUtente) + " " + StrDenominazione;
-                StrParagrafo += " certifica che " + Doctor3 + " ha dichiarato quanto è sotto riportato e si impegna a";
-                StrParagrafo += " trasmettere questi dati all'LANDERIO, esonerando l'interessat" + Doctor4 + " da ogni ulteriore incombenza.";
+                string StrParagrafo = "\n" + tipoFornitore.GetTipoFornitore(Properties.Settings.Default.TipoUtente) + " " + StrDenominazione;
+                StrParagrafo += " certifica che " + StrPensionato + " ha dichiarato quanto è sotto riportato e si impegna a";
+                StrParagrafo += " trasmettere questi dati all'LANDERIO, esonerando l'interessat" + StrDesinenza + " da ogni ulteriore incombenza.";
                 document.Add(Funzioni.AddParagrafo(StrParagrafo, oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
                 document.Add(Funzioni.AddParagrafo("\nDichiarazione di responsabilità", oFontBold_12Blue, false, Funzioni.ALIGNEMENT.CENTER));
 
                 Paragraph ParDatiPersonali = Funzioni.AddParagrafo("", oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT);
-                StrParagrafo = "\n" + Doctor1 + " " + Anagrafica.Cognome + " " + Anagrafica.Nome + " " + Doctor2 + " il " + Anagrafica.DataNascita.ToString("dd/MM/yyyy") + " codice fiscale " + Anagrafica.CodiceFiscaleRientrato.ToUpper();
+                StrParagrafo = "\n" + StrSottoscritto + " " + Anagrafica.Cognome + " " + Anagrafica.Nome + " " + StrNato + " il " + Anagrafica.DataNascita.ToString("dd/MM/yyyy") + " codice fiscale " + Anagrafica.CodiceFiscaleRientrato.ToUpper();
                 // With a legal representative only name, birth date and tax code are printed here;
                 // residence and contacts are left out and the representative's data follows from
                 // ScriviRappresentanteLegale.
@@ -108,7 +106,7 @@ namespace Dichiarazioni2014.Report
                     {
                         // Code 1 selects the Italian address (comune, province, CAP); any other
                         // code uses the foreign city, state abbreviation and foreign postal code.
-                        if (Anagrafica.ResidenzaDichiarante.CodResidenzaDichiarante.Equals(1))
+                        if (Anagrafica.ResidenzaDichiarante.CodResidenzaDichiarante.Equals(ucDatiResidenza.RESIDENZA_ITALIA))
                         {
                             StrParagrafo = StrParagrafo + " residente in " + Anagrafica.ResidenzaDichiarante.Comune + " (" + Anagrafica.ResidenzaDichiarante.Provincia + "), CAP " + Anagrafica.ResidenzaDichiarante.CAP;
                             // The address part is added only when non-empty; a null address is not
@@ -365,7 +363,7 @@ namespace Dichiarazioni2014.Report
 
                 // The footer receives the same provider type and name as the opening certificate
                 // paragraph, so signer and certifier match.
-                ScriviFooter(tid.GetTipoFornitore(Properties.Settings.Default.TipoUtente) + " " + StrDenominazione, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
+                ScriviFooter(tipoFornitore.GetTipoFornitore(Properties.Settings.Default.TipoUtente) + " " + StrDenominazione, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
                 documentoCompleto = true;
             }
             finally

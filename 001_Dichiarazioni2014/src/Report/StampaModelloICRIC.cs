@@ -24,20 +24,20 @@ namespace Dichiarazioni2014.Report
             document.AddAuthor("INPS");
             document.AddTitle("Stampa Modello ICRIC");
             document.AddCreationDate();
-            PdfWriter instance = null;
-            instance = PdfWriter.GetInstance(document, outputStream);
-            HeaderPdfPageEventHandler handler = new HeaderPdfPageEventHandler(Stringone, ModelloIcric.InfoTipoIndennita, Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato);
-            instance.PageEvent = handler;
+            PdfWriter writer = null;
+            writer = PdfWriter.GetInstance(document, outputStream);
+            HeaderPdfPageEventHandler eventHeader = new HeaderPdfPageEventHandler(Stringone, ModelloIcric.InfoTipoIndennita, Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato);
+            writer.PageEvent = eventHeader;
             Dichiarazioni2014.BusinesEntityLayer.TipoFornitore tipoFornitore = new Dichiarazioni2014.BusinesEntityLayer.TipoFornitore();
             // Assigning PageEvent a second time adds to the writer's events rather than replacing
             // the header handler, so both the header and the page-number footer run on every page.
-            FooterPdfPageNumberEventHandler handler2 = new FooterPdfPageNumberEventHandler(1, 0);
-            instance.PageEvent = handler2;
+            FooterPdfPageNumberEventHandler eventFooter = new FooterPdfPageNumberEventHandler(1, 0);
+            writer.PageEvent = eventFooter;
             // These strings are the masculine present and past forms of the hospitalisation
             // phrase. They are set before the try block because the gender switch below overwrites
             // them and the year sections use them later.
-            string p = "è ricoverato";
-            string r = "è stato ricoverato";
+            string dicituraRicoveroAttuale = "è ricoverato";
+            string dicituraRicoveroCompletato = "è stato ricoverato";
             // Set at the end of the try block: a document that failed halfway is neither saved
             // nor opened, and the error reaches the caller.
             bool documentoCompleto = false;
@@ -45,38 +45,38 @@ namespace Dichiarazioni2014.Report
             {
                 document.Open();
                 this.ScriviHeader(Stringone, ModelloIcric.InfoTipoIndennita, Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato, ref document);
-                string str = "Il sottoscritto";
-                string str2 = "il pensionato sotto indicato";
-                string str3 = "nato";
-                string str4 = "o";
+                string sottoscritto = "Il sottoscritto";
+                string pensionatoIndicato = "il pensionato sotto indicato";
+                string nato = "nato";
+                string desinenza = "o";
                 // Only "F" switches every wording to feminine. Any other value, including an empty
                 // one, keeps the masculine text.
                 if (Anagrafica.Sesso == "F")
                 {
-                    str = "La sottoscritta";
-                    str2 = "la pensionata sotto indicata";
-                    str3 = "nata";
-                    p = "è ricoverata";
-                    r = "è stata ricoverata";
-                    str4 = "a";
+                    sottoscritto = "La sottoscritta";
+                    pensionatoIndicato = "la pensionata sotto indicata";
+                    nato = "nata";
+                    dicituraRicoveroAttuale = "è ricoverata";
+                    dicituraRicoveroCompletato = "è stata ricoverata";
+                    desinenza = "a";
                 }
-                string str5 = "";
+                string nomeFornitore = "";
                 // A non-CAF provider is named by its person's first and last name, and a CAF by
-                // its Denominazione. The same name str5 is used again in the footer.
+                // its Denominazione. The same name nomeFornitore is used again in the footer.
                 if (!tipoFornitore.IsCaf(Dichiarazioni2014.Properties.Settings.Default.TipoUtente))
                 {
-                    str5 = Dichiarazioni2014.Properties.Settings.Default.Nome.Trim() + " " + Dichiarazioni2014.Properties.Settings.Default.Cognome.Trim();
+                    nomeFornitore = Dichiarazioni2014.Properties.Settings.Default.Nome.Trim() + " " + Dichiarazioni2014.Properties.Settings.Default.Cognome.Trim();
                 }
                 else
                 {
-                    str5 = Dichiarazioni2014.Properties.Settings.Default.Denominazione.Trim();
+                    nomeFornitore = Dichiarazioni2014.Properties.Settings.Default.Denominazione.Trim();
                 }
-                string str6 = "\n" + tipoFornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + str5;
-                str6 = (str6 + " certifica che " + str2 + " ha dichiarato quanto è sotto riportato e si impegna a") + " trasmettere questi dati all'INPS, esonerando l'interessat" + str4 + " da ogni ulteriore incombenza.";
-                document.Add(Funzioni.AddParagrafo(str6, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
+                string testo = "\n" + tipoFornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + nomeFornitore;
+                testo = (testo + " certifica che " + pensionatoIndicato + " ha dichiarato quanto è sotto riportato e si impegna a") + " trasmettere questi dati all'INPS, esonerando l'interessat" + desinenza + " da ogni ulteriore incombenza.";
+                document.Add(Funzioni.AddParagrafo(testo, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
                 document.Add(Funzioni.AddParagrafo("\nDichiarazione sullo stato di ricovero", this.oFontBold_12Blue, false, Funzioni.ALIGNEMENT.CENTER));
-                Paragraph anyParagrafo = Funzioni.AddParagrafo("", this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT);
-                str6 = string.Concat(new object[] { "\n", str, " ", Anagrafica.Cognome, " ", Anagrafica.Nome, " ", str3, " il ", Anagrafica.DataNascita.ToString("dd/MM/yyyy"), " codice fiscale ", Anagrafica.CodiceFiscaleRientrato.ToUpper() });
+                Paragraph paragrafoDatiPersonali = Funzioni.AddParagrafo("", this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT);
+                testo = string.Concat(new object[] { "\n", sottoscritto, " ", Anagrafica.Cognome, " ", Anagrafica.Nome, " ", nato, " il ", Anagrafica.DataNascita.ToString("dd/MM/yyyy"), " codice fiscale ", Anagrafica.CodiceFiscaleRientrato.ToUpper() });
                 // When a legal representative is flagged, only the name, birth date and tax code
                 // are printed. Residence and contacts are left out, and the representative's
                 // details come from ScriviRappresentanteLegale.
@@ -87,59 +87,59 @@ namespace Dichiarazioni2014.Report
                     // selects the foreign address fields.
                     if (Anagrafica.FlagAssenzaDatiResidenzaDichiarante == 0)
                     {
-                        if (Anagrafica.ResidenzaDichiarante.CodResidenzaDichiarante.Equals(1))
+                        if (Anagrafica.ResidenzaDichiarante.CodResidenzaDichiarante.Equals(Dichiarazioni2014.Front_End.ucDatiResidenza.RESIDENZA_ITALIA))
                         {
-                            str6 = string.Concat(new object[] { str6, " residente in ", Anagrafica.ResidenzaDichiarante.Comune, " (", Anagrafica.ResidenzaDichiarante.Provincia, "), CAP ", Anagrafica.ResidenzaDichiarante.CAP });
+                            testo = string.Concat(new object[] { testo, " residente in ", Anagrafica.ResidenzaDichiarante.Comune, " (", Anagrafica.ResidenzaDichiarante.Provincia, "), CAP ", Anagrafica.ResidenzaDichiarante.CAP });
                             if (Anagrafica.ResidenzaDichiarante.Indirizzo != "")
                             {
-                                str6 = str6 + ", indirizzo " + Anagrafica.ResidenzaDichiarante.Indirizzo;
+                                testo = testo + ", indirizzo " + Anagrafica.ResidenzaDichiarante.Indirizzo;
                             }
                         }
                         else
                         {
-                            str6 = string.Concat(new object[] { str6, " residente in ", Anagrafica.ResidenzaDichiarante.CittaEstero, " (", Anagrafica.ResidenzaDichiarante.SiglaStato, "), CAP ", Anagrafica.ResidenzaDichiarante.CAPEstero });
+                            testo = string.Concat(new object[] { testo, " residente in ", Anagrafica.ResidenzaDichiarante.CittaEstero, " (", Anagrafica.ResidenzaDichiarante.SiglaStato, "), CAP ", Anagrafica.ResidenzaDichiarante.CAPEstero });
                             if (Anagrafica.ResidenzaDichiarante.IndirizzoEstero != "")
                             {
-                                str6 = str6 + ", indirizzo " + Anagrafica.ResidenzaDichiarante.IndirizzoEstero;
+                                testo = testo + ", indirizzo " + Anagrafica.ResidenzaDichiarante.IndirizzoEstero;
                             }
                         }
                     }
-                    anyParagrafo.Add(str6);
+                    paragrafoDatiPersonali.Add(testo);
                     // Contact fields are compared with "" and not null. A null contact value
                     // passes this test and is printed as an empty value after its label.
                     if (Anagrafica.ContattiDichiarante.Telefono != "")
                     {
-                        anyParagrafo.Add(", ");
-                        anyParagrafo.Add(new ChunkBlock("telefono " + Anagrafica.ContattiDichiarante.Telefono));
+                        paragrafoDatiPersonali.Add(", ");
+                        paragrafoDatiPersonali.Add(new ChunkBlock("telefono " + Anagrafica.ContattiDichiarante.Telefono));
                     }
                     if (Anagrafica.ContattiDichiarante.Cellulare != "")
                     {
-                        anyParagrafo.Add(", ");
-                        anyParagrafo.Add(new ChunkBlock("cellulare " + Anagrafica.ContattiDichiarante.Cellulare));
+                        paragrafoDatiPersonali.Add(", ");
+                        paragrafoDatiPersonali.Add(new ChunkBlock("cellulare " + Anagrafica.ContattiDichiarante.Cellulare));
                     }
                     if (Anagrafica.ContattiDichiarante.Email != "")
                     {
-                        anyParagrafo.Add(", ");
-                        anyParagrafo.Add(new ChunkBlock("e-mail " + Anagrafica.ContattiDichiarante.Email));
+                        paragrafoDatiPersonali.Add(", ");
+                        paragrafoDatiPersonali.Add(new ChunkBlock("e-mail " + Anagrafica.ContattiDichiarante.Email));
                     }
                     if (Anagrafica.ContattiDichiarante.Pec != "")
                     {
-                        anyParagrafo.Add(", ");
-                        anyParagrafo.Add(new ChunkBlock("p.e.c. " + Anagrafica.ContattiDichiarante.Pec));
+                        paragrafoDatiPersonali.Add(", ");
+                        paragrafoDatiPersonali.Add(new ChunkBlock("p.e.c. " + Anagrafica.ContattiDichiarante.Pec));
                     }
                 }
                 else
                 {
-                    anyParagrafo.Add(str6);
+                    paragrafoDatiPersonali.Add(testo);
                 }
-                document.Add(anyParagrafo);
+                document.Add(paragrafoDatiPersonali);
                 this.ScriviRappresentanteLegale(Anagrafica, ref document);
-                str6 = "\nha consegnato certificato medico attestante la disabilità intellettivo o minorazione psichica.";
+                testo = "\nha consegnato certificato medico attestante la disabilità intellettivo o minorazione psichica.";
                 // With a medical certificate present, only the certificate sentence is printed.
                 // The legal declaration and both year sections are skipped.
                 if (ModelloIcric.IsPresenzaDiCertificatoMedico)
                 {
-                    document.Add(Funzioni.AddParagrafo(str6, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
+                    document.Add(Funzioni.AddParagrafo(testo, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
                 }
                 else
                 {
@@ -152,19 +152,18 @@ namespace Dichiarazioni2014.Report
                         document.Add(Funzioni.AddParagrafo("\nConsapevole/i  delle sanzioni penali previste dall’art. 76 DPR 28/12/2000 n. 445 per le ipotesi di falsità in atti e dichiarazioni mendaci (in caso di separazione/divorzio con affidamento esclusivo le dichiarazioni sono rese dal genitore affidatario):", this.oFontBold_10, false, Funzioni.ALIGNEMENT.LEFT));
                     document.Add(Funzioni.AddParagrafo("\nDICHIARA CHE", this.oFontBold_10, false, Funzioni.ALIGNEMENT.CENTER));
                     document.Add(Funzioni.AddParagrafo("\n•  Anno " + Convert.ToString(ModelloIcric.AnnoPrecedente.Anno), this.oFontBold_10, true, Funzioni.ALIGNEMENT.LEFT));
-                    string str7 = " a titolo gratuito";
+                    string aTitoloGratuito = " a titolo gratuito";
                     // For FlagIndennita 2 the phrase about free-of-charge stay is dropped. That
                     // leaves a trailing space after the verb, which is harmless in the printed
                     // text.
                     if (ModelloIcric.FlagIndennita == 2)
-                        str7 = string.Empty;
-                    str6 = "\n" + r + " " + str7;
+                        aTitoloGratuito = string.Empty;
+                    testo = "\n" + dicituraRicoveroCompletato + " " + aTitoloGratuito;
                     if (ModelloIcric.AnnoPrecedente.IsStatoRicoveratoAnnoPrecedente)
                     {
-                        document.Add(Funzioni.AddParagrafo(str6, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
-                        // Both period loops read exactly 100 slots of ListaPeriodi, so that list
-                        // must hold at least 100 entries or the indexer throws. Empty slots are
-                        // null and skipped, and a slot that is not a ucPeriodo fails the cast.
+                        document.Add(Funzioni.AddParagrafo(testo, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
+                        // Both period loops read the keys 0 to 99 of ListaPeriodi. A missing key
+                        // gives null and is skipped, and a slot that is not a ucPeriodo fails the cast.
                         for (int i = 0; i < 100; i++)
                         {
                             Dichiarazioni2014.Front_End.ucPeriodo periodo = (Dichiarazioni2014.Front_End.ucPeriodo)ModelloIcric.AnnoPrecedente.ElencoPeriodi.ListaPeriodi[i];
@@ -178,25 +177,25 @@ namespace Dichiarazioni2014.Report
                             document.Add(Funzioni.AddParagrafo(" dal " + periodo.DataDal.Value.ToString("dd/MM/yyyy") + " al " + periodo.DataAl.Value.ToString("dd/MM/yyyy"), this.oFontNormal_10, true, Funzioni.ALIGNEMENT.LEFT));
                         }
                     }
-                    str6 = "\nnon " + r + " " + str7;
+                    testo = "\nnon " + dicituraRicoveroCompletato + " " + aTitoloGratuito;
                     if (ModelloIcric.AnnoPrecedente.IsNoRicovero)
                     {
-                        document.Add(Funzioni.AddParagrafo(str6, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
+                        document.Add(Funzioni.AddParagrafo(testo, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
                     }
                     // The current year has two separate states. An ongoing stay, with only a start
                     // date, runs "to the date of the declaration", while past stays in the current
                     // year are listed as closed periods.
                     document.Add(Funzioni.AddParagrafo("\n•  Anno in corso (" + Convert.ToString(ModelloIcric.AnnoCorrente.Anno) + ")", this.oFontBold_10, true, Funzioni.ALIGNEMENT.LEFT));
-                    str6 = "\n" + p + " " + str7;
+                    testo = "\n" + dicituraRicoveroAttuale + " " + aTitoloGratuito;
                     if (ModelloIcric.AnnoCorrente.IsRicoveratoAnnoCorrente)
                     {
-                        document.Add(Funzioni.AddParagrafo(str6, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
+                        document.Add(Funzioni.AddParagrafo(testo, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
                         document.Add(Funzioni.AddParagrafo(" dal " + ModelloIcric.AnnoCorrente.DataRicoveroAnnoCorrenteDataDal.ToString("dd/MM/yyyy") + " alla data di rilascio della dichiarazione", this.oFontNormal_10, true, Funzioni.ALIGNEMENT.LEFT));
                     }
-                    str6 = "\n" + r + " " + str7;
+                    testo = "\n" + dicituraRicoveroCompletato + " " + aTitoloGratuito;
                     if (ModelloIcric.AnnoCorrente.IsStatoRicoveratoAnnoCorrente)
                     {
-                        document.Add(Funzioni.AddParagrafo(str6, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
+                        document.Add(Funzioni.AddParagrafo(testo, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
                         for (int i = 0; i < 100; i++)
                         {
                             Dichiarazioni2014.Front_End.ucPeriodo periodo = (Dichiarazioni2014.Front_End.ucPeriodo)ModelloIcric.AnnoCorrente.ElencoPeriodi.ListaPeriodi[i];
@@ -207,13 +206,13 @@ namespace Dichiarazioni2014.Report
                             document.Add(Funzioni.AddParagrafo(" dal " + periodo.DataDal.Value.ToString("dd/MM/yyyy") + " al " + periodo.DataAl.Value.ToString("dd/MM/yyyy"), this.oFontNormal_10, true, Funzioni.ALIGNEMENT.LEFT));
                         }
                     }
-                    str6 = "\nnon " + p + " " + str7;
+                    testo = "\nnon " + dicituraRicoveroAttuale + " " + aTitoloGratuito;
                     if (ModelloIcric.AnnoCorrente.IsNoRicovero)
                     {
-                        document.Add(Funzioni.AddParagrafo(str6, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
+                        document.Add(Funzioni.AddParagrafo(testo, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
                     }
                 }
-                this.ScriviFooter(tipoFornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + str5, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
+                this.ScriviFooter(tipoFornitore.GetTipoFornitore(Dichiarazioni2014.Properties.Settings.Default.TipoUtente) + " " + nomeFornitore, Anagrafica.DataPresentazione, Anagrafica.FlagRappresentanteLegale, Anagrafica.SoggettoPresentazione, ref document);
                 documentoCompleto = true;
             }
             finally
@@ -226,10 +225,10 @@ namespace Dichiarazioni2014.Report
                     // FileMode.Create overwrites a file of the same name, as two prints within the
                     // same second give.
                     string fileName = "pdf_" + DateTime.Now.ToString("yyyyMMdd-HH_mm_ss") + ".pdf";
-                    FileStream stream2 = new FileStream(Program.PercorsoTempPdf + fileName, FileMode.Create);
+                    FileStream fileStream = new FileStream(Program.PercorsoTempPdf + fileName, FileMode.Create);
                     byte[] contenuto = outputStream.ToArray();
-                    stream2.Write(contenuto, 0, contenuto.Length);
-                    stream2.Close();
+                    fileStream.Write(contenuto, 0, contenuto.Length);
+                    fileStream.Close();
                     // Starting a process with the .pdf path as FileName opens it in whatever program
                     // the shell associates with .pdf.
                     new Process { StartInfo = { FileName = Program.PercorsoTempPdf + fileName } }.Start();

@@ -56,15 +56,15 @@ namespace Dichiarazioni2014.Report
 
             // The page event handlers must be attached before document.Open(), so the header and
             // page numbering also apply to the first page.
-            HeaderPdfPageEventHandler hand = new HeaderPdfPageEventHandler(Stringone, denomProdotto, (string)Anagrafica.Sede, Stringone.Categoria, (string)Anagrafica.Certificato);
-            writer.PageEvent = hand;
+            HeaderPdfPageEventHandler eventHeader = new HeaderPdfPageEventHandler(Stringone, denomProdotto, Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato);
+            writer.PageEvent = eventHeader;
 
            TipoFornitore tFornitore = new TipoFornitore();
 
             // Setting PageEvent a second time does not replace the header handler. iTextSharp
             // collects both handlers, and each page gets the header and the page number.
-            FooterPdfPageNumberEventHandler foot = new FooterPdfPageNumberEventHandler(1, 1);
-            writer.PageEvent = foot;
+            FooterPdfPageNumberEventHandler eventFooter = new FooterPdfPageNumberEventHandler(1, 1);
+            writer.PageEvent = eventFooter;
             iTextSharp.text.Paragraph p;
 
             // Set at the end of the try block: a document that failed halfway is neither saved
@@ -76,12 +76,12 @@ namespace Dichiarazioni2014.Report
                 // on a document that has not been opened.
                 document.Open();
                 //scrivo l'intestazione del documento
-                ScriviHeader(Stringone,icric.InfoTipoIndennita ,Anagrafica.Sede, Stringone.Categoria, (string)Anagrafica.Certificato, ref document);
+                ScriviHeader(Stringone,icric.InfoTipoIndennita ,Anagrafica.Sede, Stringone.Categoria, Anagrafica.Certificato, ref document);
 
                 string adMinore = "nato";
                 string dichiaranteMinore = "il pensionato sotto indicato";
                 string ilella = "il";
-                string ientela = "o";
+                string desinenza = "o";
                 // The Sesso value "F" selects the feminine article, participle and ending. Any
                 // other value, including empty, keeps the masculine forms.
                 if (Anagrafica.Sesso == "F")
@@ -95,7 +95,7 @@ namespace Dichiarazioni2014.Report
                     // sections are written.
                     this.dicituraRicoveroAttuale = "è ricoverata";
                     this.dicituraRicoveroCompletato = "è stata ricoverata";
-                    ientela = "a";
+                    desinenza = "a";
                 }
 
                 string nomeFornCaf = "";
@@ -110,7 +110,7 @@ namespace Dichiarazioni2014.Report
                 fornCaf += " certifica che " + dichiaranteMinore + " ha dichiarato quanto è sotto riportato e si impegna a";
                 // The ending is added to "interessat", so a male holder reads "interessato" and a
                 // female holder reads "interessata".
-                fornCaf += " trasmettere questi dati all'INPS, esonerando l'interessat" + ientela + " da ogni ulteriore incombenza.";
+                fornCaf += " trasmettere questi dati all'INPS, esonerando l'interessat" + desinenza + " da ogni ulteriore incombenza.";
                 document.Add(Funzioni.AddParagrafo(fornCaf, this.oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
 
@@ -241,11 +241,11 @@ namespace Dichiarazioni2014.Report
                 {
                     //apri il file
                     string NomeTempFile = "pdf_" + DateTime.Now.ToString("yyyyMMdd-HH_mm_ss") + ".pdf";
-                    FileStream Fss = new FileStream(Program.PercorsoTempPdf + NomeTempFile, FileMode.Create);
+                    FileStream fileStream = new FileStream(Program.PercorsoTempPdf + NomeTempFile, FileMode.Create);
 
                     byte[] contenuto = stream.ToArray();
-                    Fss.Write(contenuto, 0, contenuto.Length);
-                    Fss.Close();
+                    fileStream.Write(contenuto, 0, contenuto.Length);
+                    fileStream.Close();
 
                     System.Diagnostics.Process process = new System.Diagnostics.Process();
                     // Starting the file path instead of an executable lets the shell open the document
@@ -316,7 +316,7 @@ namespace Dichiarazioni2014.Report
             p.Add(new Chunk(testo, this.oFontNormal_10));
 
             //luogo di residenza
-            if (dichRes.CodResidenzaDichiarante.Equals(1))
+            if (dichRes.CodResidenzaDichiarante.Equals(ucDatiResidenza.RESIDENZA_ITALIA))
             {
                 p.Add(" residente a " + dichRes.Comune + " prov. " + dichRes.Provincia + " via/piazza " + dichRes.Indirizzo + " cap " + dichRes.CAP);
             }
@@ -342,7 +342,7 @@ namespace Dichiarazioni2014.Report
 
             // Qualification codes of 4 and above are the roles that need a court appointment, so
             // only those print the decree details. Lower codes print the role alone.
-            if (rl.QualificaRL1 >= 4)
+            if (rl.QualificaRL1 >= ucRappresentanteLegale.QUALIFICA_CON_DECRETO)
             {
                 p.Add(new Chunk(" con decreto di nomina del tribunale di " + dichDecreto.LuogoDecreto + " sezione " + dichDecreto.SezioneDecreto + " n. " + dichDecreto.NumeroDecreto.ToString(), this.oFontNormal_10));
                 p.Add(new ChunkBlock(" del " + dichDecreto.DataDecreto.ToString("dd/MM/yyyy")));
@@ -412,7 +412,7 @@ namespace Dichiarazioni2014.Report
             //luogo di residenza
             if (rl.FlagStessaResidenzaRL2 == 0)
             {
-                if (dichRes.CodResidenzaDichiarante.Equals(1))
+                if (dichRes.CodResidenzaDichiarante.Equals(ucDatiResidenza.RESIDENZA_ITALIA))
                 {
                     p.Add(" residente a " + dichRes.Comune + " prov. " + dichRes.Provincia + " via/piazza " + dichRes.Indirizzo + " cap " + dichRes.CAP);
                 }
@@ -739,7 +739,7 @@ namespace Dichiarazioni2014.Report
                     document.Add(p);
 
                     p = new iTextSharp.text.Paragraph();
-                    p.Add(new Chunk("frequenza al corso: " + corso.GiorniFrequenza.ToString() + " volte con modalità " + corso.DescrizioneTipoFrequenza.ToString().ToLower() + "\n", this.oFontNormal_10));
+                    p.Add(new Chunk("frequenza al corso: " + corso.GiorniFrequenza.ToString() + " volte con modalità " + corso.DescrizioneTipoFrequenza.ToLower() + "\n", this.oFontNormal_10));
                     document.Add(p);
                 }
 
@@ -835,8 +835,7 @@ namespace Dichiarazioni2014.Report
                 {
                     p = new iTextSharp.text.Paragraph();
                     p.Add(new Chunk("N.B. ", this.oFontBold_10));
-                    string testo = "L'istituto si riserva di chiedere la certificazione originale che attesti la frequenza.";
-                    p.Add(new Chunk(testo, this.oFontNormal_10));
+                    p.Add(new Chunk("L'istituto si riserva di chiedere la certificazione originale che attesti la frequenza.", this.oFontNormal_10));
                     p.SetAlignment("Justify");
                     document.Add(p);
                 }

@@ -81,7 +81,7 @@ namespace Dichiarazioni2014.Report
             if (anagrafica.FlagAssenzaDatiResidenzaDichiarante == 0)
             {
                 ucDatiResidenza res = anagrafica.ResidenzaDichiarante;
-                if (res.CodResidenzaDichiarante.Equals(1))
+                if (res.CodResidenzaDichiarante.Equals(ucDatiResidenza.RESIDENZA_ITALIA))
                     testo = testo + " residente in " + res.Comune + " (" + res.Provincia + "), CAP " + res.CAP + (res.Indirizzo != "" ? ", indirizzo " + res.Indirizzo : "");
                 else
                     testo = testo + " residente in " + res.CittaEstero + " (" + res.SiglaStato + "), CAP " + res.CAPEstero + (res.IndirizzoEstero != "" ? ", indirizzo " + res.IndirizzoEstero : "");
