@@ -88,8 +88,8 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICLAV iclav = CreaPagina(1950, out anagrafica);
             iclav.AnnoPrecedente.HasLavoroDipendente = true;
-            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Dipendente, 1500m, new DateTime(2013, 1, 1), new DateTime(2013, 4, 30));
-            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Dipendente, 2500m, new DateTime(2013, 6, 1), new DateTime(2013, 10, 31));
+            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2013Dipendente, 1500m, new DateTime(2013, 1, 1), new DateTime(2013, 4, 30));
+            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2013Dipendente, 2500m, new DateTime(2013, 6, 1), new DateTime(2013, 10, 31));
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = true;
 
             CollectionAssert.IsEmpty(Controlla(iclav, anagrafica));
@@ -126,7 +126,7 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICLAV iclav = CreaPagina(sesso, 1950, false, out anagrafica);
             iclav.AnnoPrecedente.HasLavoroAutonomo = true;
-            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Autonomo, 1234.5m, new DateTime(2013, 2, 1), new DateTime(2013, 3, 31));
+            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2013Autonomo, 1234.5m, new DateTime(2013, 2, 1), new DateTime(2013, 3, 31));
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = true;
 
             string testo = FinestraDiProva.Stampa(this.finestra);
@@ -149,7 +149,7 @@ namespace Dichiarazioni2014.Tests
             ucAnagrafica anagrafica;
             ucICLAV iclav = CreaPagina(1950, out anagrafica);
             iclav.AnnoPrecedente.HasLavoroInCooperativeSociali = true;
-            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2011Legge, 100m, new DateTime(a1, m1, g1), new DateTime(a2, m2, g2));
+            AggiungiPeriodo(iclav.AnnoPrecedente.Attivita2013Legge, 100m, new DateTime(a1, m1, g1), new DateTime(a2, m2, g2));
 
             string[] errori = Controlla(iclav, anagrafica);
             Assert.AreEqual(errori.Length > 0, errore);
@@ -165,10 +165,10 @@ namespace Dichiarazioni2014.Tests
             iclav.AnnoPrecedente.IsNessunaAttivitaLavorativa = true;
             iclav.AnnoCorrente.IsNessunaAttivitaLavorativa = false;
             iclav.AnnoCorrente.HasLavoroAutonomo = true;
-            AggiungiPeriodo(iclav.AnnoCorrente.Attivita2012Autonomo, 100m, new DateTime(2014, 1, 1), new DateTime(2014, 6, 30));
-            AggiungiPeriodo(iclav.AnnoCorrente.Attivita2012Autonomo, 200m, new DateTime(2014, meseInizioSecondo, giornoInizioSecondo), new DateTime(2014, 9, 30));
+            AggiungiPeriodo(iclav.AnnoCorrente.Attivita2014Autonomo, 100m, new DateTime(2014, 1, 1), new DateTime(2014, 6, 30));
+            AggiungiPeriodo(iclav.AnnoCorrente.Attivita2014Autonomo, 200m, new DateTime(2014, meseInizioSecondo, giornoInizioSecondo), new DateTime(2014, 9, 30));
 
-            Assert.AreEqual(errore, iclav.AnnoCorrente.Attivita2012Autonomo.IsElencoPeriodiErrato);
+            Assert.AreEqual(errore, iclav.AnnoCorrente.Attivita2014Autonomo.IsElencoPeriodiErrato);
             CollectionAssert.AreEqual(errore ? new[] { "Presenza di periodi non validi per l'opzione 'Ha prestato attività lavorativa autonoma con un reddito imponibile pari a:' anno 2014" } : new string[0], Controlla(iclav, anagrafica));
         }
 

@@ -102,17 +102,17 @@ namespace Dichiarazioni2014.Front_End
             set { this.chkNessunaAttivita.Checked = value; }
         }
 
-        public ucElencoPeriodiICLAV Attivita2011Autonomo
+        public ucElencoPeriodiICLAV Attivita2013Autonomo
         {
             get { return this.ucElencoAutonomo; }
         }
 
-        public ucElencoPeriodiICLAV Attivita2011Dipendente
+        public ucElencoPeriodiICLAV Attivita2013Dipendente
         {
             get { return this.ucElencoDipendente; }
         }
 
-        public ucElencoPeriodiICLAV Attivita2011Legge
+        public ucElencoPeriodiICLAV Attivita2013Legge
         {
             get { return this.ucElencoLegge; }
         }

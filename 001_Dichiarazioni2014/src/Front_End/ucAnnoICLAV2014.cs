@@ -181,17 +181,17 @@ namespace Dichiarazioni2014.Front_End
             set { this._dataPeriodoAlLegge = value; }
         }
 
-        public ucElencoPeriodiICLAV Attivita2012Autonomo
+        public ucElencoPeriodiICLAV Attivita2014Autonomo
         {
             get { return this.ucElencoAutonomo; }
         }
 
-        public ucElencoPeriodiICLAV Attivita2012Dipendente
+        public ucElencoPeriodiICLAV Attivita2014Dipendente
         {
             get { return this.ucElencoDipendente; }
         }
 
-        public ucElencoPeriodiICLAV Attivita2012Legge
+        public ucElencoPeriodiICLAV Attivita2014Legge
         {
             get { return this.ucElencoLegge; }
         }
@@ -224,7 +224,7 @@ namespace Dichiarazioni2014.Front_End
             if (this.ControlloPadre == null)
                 return;
 
-            this.ControlloPadre.CheckSovrapposizionePeriodi2012();
+            this.ControlloPadre.CheckSovrapposizionePeriodi2014();
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace Dichiarazioni2014.Front_End
             if (periodo != null)
                 periodo.BackColor = this.ControlloPadre.ControllaImporto(periodo.Importo) ? Color.Gainsboro : Color.RosyBrown;
 
-            this.ControlloPadre.CheckSovrapposizionePeriodi2012();
+            this.ControlloPadre.CheckSovrapposizionePeriodi2014();
         }
 
         #endregion

@@ -275,15 +275,15 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
         {
             // CODICE INTESTAZIONE DICHIARAZIONE
             ucAnnoICLAVPrecedente.Anno = this.annoBaseEmissione - 1;
-            ucAnnoICLAVPrecedente.Attivita2011Dipendente.FlagAnno = 1;
-            ucAnnoICLAVPrecedente.Attivita2011Autonomo.FlagAnno = 1;
-            ucAnnoICLAVPrecedente.Attivita2011Legge.FlagAnno = 1;
+            ucAnnoICLAVPrecedente.Attivita2013Dipendente.FlagAnno = 1;
+            ucAnnoICLAVPrecedente.Attivita2013Autonomo.FlagAnno = 1;
+            ucAnnoICLAVPrecedente.Attivita2013Legge.FlagAnno = 1;
             ucAnnoICLAVPrecedente.FlagAnno = 1;
 
             ucAnnoICLAVCorrente.Anno = this.annoBaseEmissione;
-            ucAnnoICLAVCorrente.Attivita2012Dipendente.FlagAnno = 0;
-            ucAnnoICLAVCorrente.Attivita2012Autonomo.FlagAnno = 0;
-            ucAnnoICLAVCorrente.Attivita2012Legge.FlagAnno = 0;
+            ucAnnoICLAVCorrente.Attivita2014Dipendente.FlagAnno = 0;
+            ucAnnoICLAVCorrente.Attivita2014Autonomo.FlagAnno = 0;
+            ucAnnoICLAVCorrente.Attivita2014Legge.FlagAnno = 0;
             ucAnnoICLAVCorrente.FlagAnno = 0;
         }
 
@@ -343,7 +343,7 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                     // Work-activity errors are numbered from 131 upward; each check takes the
                     // current number and advances it, so keys stay unique in one pass.
-                    int startIndex = 131;     // le anomalie su iclav partono da 131
+                    int startIndex = Range.INDICE_INIZIO_ICLAV;     // le anomalie su iclav partono da 131
 
                     // CONTROLLO L'IMPOSTAZIONE DI CERTIFICATO MEDICO
                     if (!chkCertificatoMedico.Checked)
@@ -382,14 +382,14 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             if (annoIclav.HasLavoroAutonomo)
             {
                 EsciConDich = false;
-                if (annoIclav.Attivita2011Autonomo.ListaImponibiliPeriodi.Count == 0)
+                if (annoIclav.Attivita2013Autonomo.ListaImponibiliPeriodi.Count == 0)
                 {
                     elencoErrori.Add(indice++, "Nessun periodo dichiarato per l'opzione 'Ha prestato attività lavorativa autonoma con un reddito imponibile pari a:' anno " + annoIclav.Anno + ".");
                     EsciConDich = true;
                 }
                 else
                 {
-                    if (annoIclav.Attivita2011Autonomo.IsElencoPeriodiErrato)
+                    if (annoIclav.Attivita2013Autonomo.IsElencoPeriodiErrato)
                     {
                         elencoErrori.Add(indice++, "Presenza di periodi non validi per l'opzione 'Ha prestato attività lavorativa autonoma con un reddito imponibile pari a:' anno " + annoIclav.Anno);
                         EsciConDich = true;
@@ -398,11 +398,10 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                 if (!EsciConDich)
                 {
-                    foreach (object Attivita in annoIclav.Attivita2011Autonomo.ListaImponibiliPeriodi.Keys)
+                    foreach (object chiave in annoIclav.Attivita2013Autonomo.ListaImponibiliPeriodi.Keys)
                     {
-                        object oAnnoIclav = Attivita;
                         // The cast throws if a list holds anything other than a ucAttLavICLAV2014.
-                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2011Autonomo.ListaImponibiliPeriodi[oAnnoIclav]);
+                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2013Autonomo.ListaImponibiliPeriodi[chiave]);
                         Idx++;
                     }
                 }
@@ -412,13 +411,13 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             if (annoIclav.HasLavoroDipendente)
             {
                 EsciConDich = false;
-                if (annoIclav.Attivita2011Dipendente.ListaImponibiliPeriodi.Count == 0)
+                if (annoIclav.Attivita2013Dipendente.ListaImponibiliPeriodi.Count == 0)
                 {
                     elencoErrori.Add(indice++, "Nessun periodo dichiarato per l'opzione 'Ha prestato attività lavorativa dipendente con un reddito imponibile pari a:' anno " + annoIclav.Anno + ".");
                 }
                 else
                 {
-                    if (annoIclav.Attivita2011Dipendente.IsElencoPeriodiErrato)
+                    if (annoIclav.Attivita2013Dipendente.IsElencoPeriodiErrato)
                     {
                         elencoErrori.Add(indice++, "Presenza di periodi non validi per l'opzione 'Ha prestato attività lavorativa dipendente con un reddito imponibile pari a:' anno " + annoIclav.Anno);
                         EsciConDich = true;
@@ -427,10 +426,9 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                 if (!EsciConDich)
                 {
-                    foreach (object Attivita in annoIclav.Attivita2011Dipendente.ListaImponibiliPeriodi.Keys)
+                    foreach (object chiave in annoIclav.Attivita2013Dipendente.ListaImponibiliPeriodi.Keys)
                     {
-                        object oAnnoIclav = Attivita;
-                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2011Dipendente.ListaImponibiliPeriodi[oAnnoIclav]);
+                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2013Dipendente.ListaImponibiliPeriodi[chiave]);
                         Idx++;
                     }
                 }
@@ -440,14 +438,14 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             if (annoIclav.HasLavoroInCooperativeSociali)
             {
                 EsciConDich = false;
-                if (annoIclav.Attivita2011Legge.ListaImponibiliPeriodi.Count == 0)
+                if (annoIclav.Attivita2013Legge.ListaImponibiliPeriodi.Count == 0)
                 {
                     elencoErrori.Add(indice++, "Nessun periodo dichiarato per l'opzione 'E' stato occupato ai sensi della legge 12 Marzo 1999, N.68 e decreto legislativo 10 Settembre 2003  .... ' anno " + annoIclav.Anno + ".");
                     EsciConDich = true;
                 }
                 else
                 {
-                    if (annoIclav.Attivita2011Legge.IsElencoPeriodiErrato)
+                    if (annoIclav.Attivita2013Legge.IsElencoPeriodiErrato)
                     {
                         elencoErrori.Add(indice++, "Presenza di periodi non validi per l'opzione 'E' stato occupato ai sensi della legge 12 Marzo 1999, N.68 e decreto legislativo 10 Settembre 2003  .... ' anno " + annoIclav.Anno);
                         EsciConDich = true;
@@ -456,10 +454,9 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                 if (!EsciConDich)
                 {
-                    foreach (object Attivita in annoIclav.Attivita2011Legge.ListaImponibiliPeriodi.Keys)
+                    foreach (object chiave in annoIclav.Attivita2013Legge.ListaImponibiliPeriodi.Keys)
                     {
-                        object oAnnoIclav = Attivita;
-                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2011Legge.ListaImponibiliPeriodi[oAnnoIclav]);
+                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2013Legge.ListaImponibiliPeriodi[chiave]);
                         Idx++;
                     }
                 }
@@ -477,7 +474,7 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
         /// </summary>
         public bool ControllaImporto(decimal importo)
         {
-            if ((Decimal)importo == (Decimal)(new Decimal(0)))
+            if (importo == new Decimal(0))
                     return false;
                 else return true;
         }
@@ -531,7 +528,7 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
         /// check, leaving the later periods unchecked and their colours unchanged. Overlaps set
         /// IsElencoPeriodiSovrapposti, which this method never clears.
         /// </summary>
-        public void CheckSovrapposizionePeriodi2012()
+        public void CheckSovrapposizionePeriodi2014()
         {
             IsElencoPeriodiErrato = false;
             foreach (DictionaryEntry diKey in _listaPeriodiGlobale)
@@ -588,14 +585,14 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             if (annoIclav.HasLavoroAutonomo)
             {
                 EsciConDich = false;
-                if (annoIclav.Attivita2012Autonomo.ListaImponibiliPeriodi.Count == 0)
+                if (annoIclav.Attivita2014Autonomo.ListaImponibiliPeriodi.Count == 0)
                 {
                     elencoErrori.Add(indice++, "Nessun periodo dichiarato per l'opzione 'Ha prestato attività lavorativa autonoma con un reddito imponibile pari a:' anno " + annoIclav.Anno + ".");
                     EsciConDich = true;
                 }
                 else
                 {
-                    if (annoIclav.Attivita2012Autonomo.IsElencoPeriodiErrato)
+                    if (annoIclav.Attivita2014Autonomo.IsElencoPeriodiErrato)
                     {
                         elencoErrori.Add(indice++, "Presenza di periodi non validi per l'opzione 'Ha prestato attività lavorativa autonoma con un reddito imponibile pari a:' anno " + annoIclav.Anno);
                         EsciConDich = true;
@@ -604,10 +601,9 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                 if (!EsciConDich)
                 {
-                    foreach (object Attivita in annoIclav.Attivita2012Autonomo.ListaImponibiliPeriodi.Keys)
+                    foreach (object chiave in annoIclav.Attivita2014Autonomo.ListaImponibiliPeriodi.Keys)
                     {
-                        object oAnnoIclav = Attivita;
-                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2012Autonomo.ListaImponibiliPeriodi[oAnnoIclav]);
+                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2014Autonomo.ListaImponibiliPeriodi[chiave]);
                         Idx++;
                     }
                 }
@@ -617,14 +613,14 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             if (annoIclav.HasLavoroDipendente)
             {
                 EsciConDich = false;
-                if (annoIclav.Attivita2012Dipendente.ListaImponibiliPeriodi.Count == 0)
+                if (annoIclav.Attivita2014Dipendente.ListaImponibiliPeriodi.Count == 0)
                 {
                     elencoErrori.Add(indice++, "Nessun periodo dichiarato per l'opzione 'Ha prestato attività lavorativa dipendente con un reddito imponibile pari a:' anno " + annoIclav.Anno + ".");
                     EsciConDich = true;
                 }
                 else
                 {
-                    if (annoIclav.Attivita2012Dipendente.IsElencoPeriodiErrato)
+                    if (annoIclav.Attivita2014Dipendente.IsElencoPeriodiErrato)
                     {
                         elencoErrori.Add(indice++, "Presenza di periodi non validi per l'opzione 'Ha prestato attività lavorativa dipendente con un reddito imponibile pari a:' anno " + annoIclav.Anno);
                         EsciConDich = true;
@@ -633,10 +629,9 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                 if (!EsciConDich)
                 {
-                    foreach (object Attivita in annoIclav.Attivita2012Dipendente.ListaImponibiliPeriodi.Keys)
+                    foreach (object chiave in annoIclav.Attivita2014Dipendente.ListaImponibiliPeriodi.Keys)
                     {
-                        object oAnnoIclav = Attivita;
-                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2012Dipendente.ListaImponibiliPeriodi[oAnnoIclav]);
+                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2014Dipendente.ListaImponibiliPeriodi[chiave]);
                         Idx++;
                     }
                 }
@@ -646,14 +641,14 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             if (annoIclav.HasLavoroInCooperativeSociali)
             {
                 EsciConDich = false;
-                if (annoIclav.Attivita2012Legge.ListaImponibiliPeriodi.Count == 0)
+                if (annoIclav.Attivita2014Legge.ListaImponibiliPeriodi.Count == 0)
                 {
                     elencoErrori.Add(indice++, "Nessun periodo dichiarato per l'opzione 'E' stato occupato ai sensi della legge 12 Marzo 1999, N.68 e decreto legislativo 10 Settembre 2003  ....' anno " + annoIclav.Anno + ".");
                     EsciConDich = true;
                 }
                 else
                 {
-                    if (annoIclav.Attivita2012Legge.IsElencoPeriodiErrato)
+                    if (annoIclav.Attivita2014Legge.IsElencoPeriodiErrato)
                     {
                         elencoErrori.Add(indice++, "Presenza di periodi non validi per l'opzione 'E' stato occupato ai sensi della legge 12 Marzo 1999, N.68 e decreto legislativo 10 Settembre 2003  ....' anno " + annoIclav.Anno);
                         EsciConDich = true;
@@ -662,10 +657,9 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
 
                 if (!EsciConDich)
                 {
-                    foreach (object Attivita in annoIclav.Attivita2012Legge.ListaImponibiliPeriodi.Keys)
+                    foreach (object chiave in annoIclav.Attivita2014Legge.ListaImponibiliPeriodi.Keys)
                     {
-                        object oAnnoIclav = Attivita;
-                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2012Legge.ListaImponibiliPeriodi[oAnnoIclav]);
+                        _listaPeriodiGlobale.Add(Idx, (ucAttLavICLAV2014)annoIclav.Attivita2014Legge.ListaImponibiliPeriodi[chiave]);
                         Idx++;
                     }
                 }
@@ -674,17 +668,17 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             // controllo le date dei periodi lavorativi
             if (annoIclav.IsLavoroAutonomo)
             {
-                int Scelta = 1;
+                int confronto = 1;
                 if (DateTime.Now.Year == 2014)
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalAutonomo, System.DateTime.Now);
+                    confronto = DateTime.Compare(annoIclav.DataPeriodoDalAutonomo, System.DateTime.Now);
                 }
                 else
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalAutonomo, new DateTime(2014, 12, 31));
+                    confronto = DateTime.Compare(annoIclav.DataPeriodoDalAutonomo, new DateTime(2014, 12, 31));
                 }
 
-                if (Scelta > 0)
+                if (confronto > 0)
                 {
                     elencoErrori.Add(indice++, "Verificare data per il lavoro autonomo anno " + annoIclav.Anno + ".");
                 }
@@ -703,17 +697,17 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             // verifico elenco periodi del lavoro dipendente
             if (annoIclav.IsLavoroDipendente)
             {
-                int Scelta = 1;
+                int confronto = 1;
                 if (DateTime.Now.Year == 2014)
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalDipendente, System.DateTime.Now);
+                    confronto = DateTime.Compare(annoIclav.DataPeriodoDalDipendente, System.DateTime.Now);
                 }
                 else
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalDipendente, new DateTime(2014, 12, 31));
+                    confronto = DateTime.Compare(annoIclav.DataPeriodoDalDipendente, new DateTime(2014, 12, 31));
                 }
 
-                if (Scelta > 0)
+                if (confronto > 0)
                 {
                     elencoErrori.Add(indice++, "Verificare data per il lavoro dipendente anno " + annoIclav.Anno + ".");
                 }
@@ -730,17 +724,17 @@ public partial class ucICLAV : UserControl, IUserControlDichiarazione
             // verifico elenco periodi dei lavoratori delle cooperative
             if (annoIclav.IsLavoroInCooperativeSociali)
             {
-                int Scelta = 1;
+                int confronto = 1;
                 if (DateTime.Now.Year == 2014)
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalLegge, System.DateTime.Now);
+                    confronto = DateTime.Compare(annoIclav.DataPeriodoDalLegge, System.DateTime.Now);
                 }
                 else
                 {
-                    Scelta = DateTime.Compare(annoIclav.DataPeriodoDalLegge, new DateTime(2014, 12, 31));
+                    confronto = DateTime.Compare(annoIclav.DataPeriodoDalLegge, new DateTime(2014, 12, 31));
                 }
 
-                if (Scelta > 0)
+                if (confronto > 0)
                 {
                     elencoErrori.Add(indice++, "Verificare data per il lavoro in cooperative sociali anno " + annoIclav.Anno + ".");
                 }

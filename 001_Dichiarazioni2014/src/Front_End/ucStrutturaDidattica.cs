@@ -268,8 +268,8 @@ namespace Dichiarazioni2014.Front_End
                 }
             }
 
-            ucDatiResidenza ndydt = this.DatiSede;
-            ndydt.ControllaDati(infoContesto, ref progElencoErrori, ref elencoErrori);
+            ucDatiResidenza datiSede = this.DatiSede;
+            datiSede.ControllaDati(infoContesto, ref progElencoErrori, ref elencoErrori);
 
             ucContatti ucc = this.Contatti;
             messaggioDaInserire = string.Empty;

@@ -197,9 +197,9 @@ namespace Dichiarazioni2014.Report
                         // slots hold null and are skipped; DataDal and DataAl are read with
                         // .Value, so a filled period missing either date throws and no PDF is
                         // saved.
-                        foreach (Int32 key in ModelloIclav.AnnoPrecedente.Attivita2011Autonomo.ListaImponibiliPeriodi.Keys)
+                        foreach (Int32 key in ModelloIclav.AnnoPrecedente.Attivita2013Autonomo.ListaImponibiliPeriodi.Keys)
                         {
-                            ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoPrecedente.Attivita2011Autonomo.ListaImponibiliPeriodi[key];
+                            ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoPrecedente.Attivita2013Autonomo.ListaImponibiliPeriodi[key];
                             if (ctrl == null)
                                 continue;
 
@@ -219,9 +219,9 @@ namespace Dichiarazioni2014.Report
                         StrParagrafo = "\nHa prestato attivita' lavorativa dipendente con un reddito imponibile pari a:";
                         document.Add(Funzioni.AddParagrafo(StrParagrafo, oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
-                        foreach (Int32 key in ModelloIclav.AnnoPrecedente.Attivita2011Dipendente.ListaImponibiliPeriodi.Keys)
+                        foreach (Int32 key in ModelloIclav.AnnoPrecedente.Attivita2013Dipendente.ListaImponibiliPeriodi.Keys)
                         {
-                            ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoPrecedente.Attivita2011Dipendente.ListaImponibiliPeriodi[key];
+                            ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoPrecedente.Attivita2013Dipendente.ListaImponibiliPeriodi[key];
                             if (ctrl == null)
                                 continue;
 
@@ -238,9 +238,9 @@ namespace Dichiarazioni2014.Report
                         StrParagrafo = "\nE' stato occupato ai sensi della legge 12 marzo 1999, n. 68 e del decreto legislativo 10 settembre 2003, n. 276 (cooperative sociali e convenzioni-quadro) con un reddito imponibile pari a:";
                         document.Add(Funzioni.AddParagrafo(StrParagrafo, oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
-                        foreach (Int32 key in ModelloIclav.AnnoPrecedente.Attivita2011Legge.ListaImponibiliPeriodi.Keys)
+                        foreach (Int32 key in ModelloIclav.AnnoPrecedente.Attivita2013Legge.ListaImponibiliPeriodi.Keys)
                         {
-                            ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoPrecedente.Attivita2011Legge.ListaImponibiliPeriodi[key];
+                            ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoPrecedente.Attivita2013Legge.ListaImponibiliPeriodi[key];
                             if (ctrl == null)
                                 continue;
 
@@ -278,9 +278,9 @@ namespace Dichiarazioni2014.Report
                                 StrParagrafo = "\nHa prestato attivita' lavorativa autonoma con un reddito imponibile pari a:";
                                 document.Add(Funzioni.AddParagrafo(StrParagrafo, oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
-                                foreach (Int32 key in ModelloIclav.AnnoCorrente.Attivita2012Autonomo.ListaImponibiliPeriodi.Keys)
+                                foreach (Int32 key in ModelloIclav.AnnoCorrente.Attivita2014Autonomo.ListaImponibiliPeriodi.Keys)
                                 {
-                                    ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoCorrente.Attivita2012Autonomo.ListaImponibiliPeriodi[key];
+                                    ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoCorrente.Attivita2014Autonomo.ListaImponibiliPeriodi[key];
                                     if (ctrl == null) continue;
 
                                     document.Add(Funzioni.AddParagrafo("€ " + string.Format("{0:n}", ctrl.Importo) + " dal " + ctrl.DataDal.Value.ToString("dd/MM/yyyy") + " al " + ctrl.DataAl.Value.ToString("dd/MM/yyyy"), oFontNormal_9, true, Funzioni.ALIGNEMENT.LEFT, INDENT_OPZIONI * 2));
@@ -296,9 +296,9 @@ namespace Dichiarazioni2014.Report
                                 StrParagrafo = "\nHa prestato attivita' lavorativa dipendente con un reddito imponibile pari a:";
                                 document.Add(Funzioni.AddParagrafo(StrParagrafo, oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
-                                foreach (Int32 key in ModelloIclav.AnnoCorrente.Attivita2012Dipendente.ListaImponibiliPeriodi.Keys)
+                                foreach (Int32 key in ModelloIclav.AnnoCorrente.Attivita2014Dipendente.ListaImponibiliPeriodi.Keys)
                                 {
-                                    ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoCorrente.Attivita2012Dipendente.ListaImponibiliPeriodi[key];
+                                    ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoCorrente.Attivita2014Dipendente.ListaImponibiliPeriodi[key];
                                     if (ctrl == null) continue;
 
                                     document.Add(Funzioni.AddParagrafo("€ " + string.Format("{0:n}", ctrl.Importo) + " dal " + ctrl.DataDal.Value.ToString("dd/MM/yyyy") + " al " + ctrl.DataAl.Value.ToString("dd/MM/yyyy"), oFontNormal_9, true, Funzioni.ALIGNEMENT.LEFT, INDENT_OPZIONI * 2));
@@ -314,9 +314,9 @@ namespace Dichiarazioni2014.Report
                                 StrParagrafo = "\nE' stato occupato ai sensi della legge 12 marzo 1999, n. 68 e del decreto legislativo 10 settembre 2003, n. 276 (cooperative sociali e convenzioni-quadro) con un reddito imponibile pari a:";
                                 document.Add(Funzioni.AddParagrafo(StrParagrafo, oFontNormal_10, false, Funzioni.ALIGNEMENT.LEFT));
 
-                                foreach (Int32 key in ModelloIclav.AnnoCorrente.Attivita2012Legge.ListaImponibiliPeriodi.Keys)
+                                foreach (Int32 key in ModelloIclav.AnnoCorrente.Attivita2014Legge.ListaImponibiliPeriodi.Keys)
                                 {
-                                    ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoCorrente.Attivita2012Legge.ListaImponibiliPeriodi[key];
+                                    ucAttLavICLAV2014 ctrl = (ucAttLavICLAV2014)ModelloIclav.AnnoCorrente.Attivita2014Legge.ListaImponibiliPeriodi[key];
                                     if (ctrl == null) continue;
 
                                     document.Add(Funzioni.AddParagrafo("€ " + string.Format("{0:n}", ctrl.Importo) + " dal " + ctrl.DataDal.Value.ToString("dd/MM/yyyy") + " al " + ctrl.DataAl.Value.ToString("dd/MM/yyyy"), oFontNormal_9, true, Funzioni.ALIGNEMENT.LEFT, INDENT_OPZIONI * 2));
