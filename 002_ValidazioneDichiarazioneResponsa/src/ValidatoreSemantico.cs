@@ -18,13 +18,13 @@ namespace ValidazioneDichiarazioneResponsabilita
         /// </summary>
         public Utility.StatoValidazione Valida()
         {
-            string controlloValiditaData = "";
+            string messaggioCongruenza = "";
             // Holds the holder's birth year of the current declaration, reset at the top of the
             // loop. Zero means its birth date has not parsed.
             int annoNascitaSIZE = 0;
             // Controls whether the string-based model checks run. It is set again for every
             // declaration from the outcome of the formal string check.
-            bool recapitoValido = true;
+            bool stringaValida = true;
             Utility.StatoValidazione valoreRitorno = Utility.StatoValidazione.Valido;
 
             // Without a loaded document none of the later queries could run. The method stops here
@@ -135,9 +135,9 @@ namespace ValidazioneDichiarazioneResponsabilita
                 // A LINQ query result is never null, so only the count matters here.
                 if (controlloSoggettoPresentazioneRipetuto != null && controlloSoggettoPresentazioneRipetuto.Count() > 0)
                     {
-                        foreach (var icsr in controlloSoggettoPresentazioneRipetuto)
+                        foreach (var gruppoStringa in controlloSoggettoPresentazioneRipetuto)
                         {
-                            Utility.AggiungiErrore(icsr.Key, "A30  | Duplicazione del campo stringa non ammessa", '£');
+                            Utility.AggiungiErrore(gruppoStringa.Key, "A30  | Duplicazione del campo stringa non ammessa", '£');
                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                             flagPresenzaErroriBloccanti = true;
                         }
@@ -205,7 +205,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                             string soggettoPresentazione = dich.Element("Anagrafica").Element("Stringa").Value;
 
                             #region ControlloFormaleStringa
-                                // When the string is formally invalid, recapitoValido is turned
+                                // When the string is formally invalid, stringaValida is turned
                                 // off, and the block that checks the model type taken from the
                                 // string is skipped for this declaration.
                                 if (!Verificatore.StringaValida(soggettoPresentazione))
@@ -214,11 +214,11 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     Utility.AggiungiErrore(soggettoPresentazione, "A31  | Stringa formalmente non valida", '£');
                                     valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                     flagPresenzaErroriBloccanti = true;
-                                    recapitoValido = false;
+                                    stringaValida = false;
                                 }
                                 else
                                 {
-                                    recapitoValido = true;
+                                    stringaValida = true;
                                 }
                             #endregion
 
@@ -295,12 +295,12 @@ namespace ValidazioneDichiarazioneResponsabilita
                                             // Tax-code congruence is checked only when the date
                                             // parsed, because the comparison depends on a valid
                                             // date. "T" selects the holder variant. On failure the
-                                            // message comes back through controlloValiditaData.
+                                            // message comes back through messaggioCongruenza.
                                             if (dataNascitaDichCorretta)
                                             {
-                                                if (!Verificatore.CodiceFiscaleCongruo(dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("CF_rientrato").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("Cognome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("Nome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("DataNascita").Value.Trim(), "T", ref controlloValiditaData))
+                                                if (!Verificatore.CodiceFiscaleCongruo(dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("CF_rientrato").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("Cognome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("Nome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_Tit").Element("DataNascita").Value.Trim(), "T", ref messaggioCongruenza))
                                                 {
-                                                    Utility.AggiungiErrore(soggettoPresentazione, controlloValiditaData, '£');
+                                                    Utility.AggiungiErrore(soggettoPresentazione, messaggioCongruenza, '£');
                                                     valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                     flagPresenzaErroriBloccanti = true;
                                                 }
@@ -402,9 +402,9 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                                                         if (dataNascitaDichCorretta)
                                                         {
-                                                            if (!Verificatore.CodiceFiscaleCongruo(dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("CF_rientrato").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("Cognome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("Nome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("DataNascita").Value.Trim(), "R", ref controlloValiditaData))
+                                                            if (!Verificatore.CodiceFiscaleCongruo(dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("CF_rientrato").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("Cognome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("Nome").Value.Trim(), dich.Element("Anagrafica").Element("DatiAnagrafici_RL").Element("DataNascita").Value.Trim(), "R", ref messaggioCongruenza))
                                                             {
-                                                                Utility.AggiungiErrore(soggettoPresentazione, controlloValiditaData, '£');
+                                                                Utility.AggiungiErrore(soggettoPresentazione, messaggioCongruenza, '£');
                                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                                 flagPresenzaErroriBloccanti = true;
                                                             }
@@ -473,7 +473,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     // value selects the foreign one. If CodRecapito itself is
                                     // missing this line throws, and the catch handles the
                                     // declaration.
-                                    if (dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CodRecapito").Value.ToString() == "I")
+                                    if (dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("CodRecapito").Value == "I")
                                         residenza = dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoItalia");
                                     else
                                         residenza = dich.Element("Anagrafica").Element("ResidenzaDichiarante").Element("LuogoEstero");
@@ -552,7 +552,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                             #endregion
 
 
-                            if (recapitoValido)
+                            if (stringaValida)
                             {
                                 // Character 18 of Stringa is the model type. Only "1", "2" and "4"
                                 // are recognised by the consistency check below.
@@ -564,8 +564,8 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     // For model type 1 or 2, having a legal representative
                                     // together with FlagCertMedico "1" is rejected. With no
                                     // representative and FlagCertMedico "0", at least one
-                                    // Anno_ICLAV is required. If ICLAV is missing, line 463
-                                    // throws.
+                                    // Anno_ICLAV is required. If ICLAV is missing, the
+                                    // Anno_ICLAV count below throws.
                                     if (dich.Element("Anagrafica").Element("DatiAnagrafici_RL") != null && dich.Element("Anagrafica").Element("FlagCertMedico").Value == "1")
                                     {
                                         Utility.AggiungiErrore(soggettoPresentazione, "A52  | Compilazione del modello non valida in base ai valori di certificato medico e rappresentante legale inseriti - 1", '£');
@@ -760,15 +760,15 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     }
                                     #endregion
                                     
-                                    #region Verifica Presenza Periodi - Anno Corrente
+                                    #region Verifica Presenza Periodi - Anno Precedente
                                     // FlagAnno_ICLAV "1" is treated here as the year whose periods
                                     // must fall in 2013, as passed to PresenzaAnnoDiverso below.
                                     // Only the first such year is checked.
                                     if (dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Where(a => a.Element("FlagAnno_ICLAV").Value == "1").Count() > 0)
                                     {
-                                        XElement anno2014 = dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Where(a => a.Element("FlagAnno_ICLAV").Value == "1").First();
+                                        XElement anno2013 = dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Where(a => a.Element("FlagAnno_ICLAV").Value == "1").First();
 
-                                        foreach (XElement attivitaLavorativa in anno2014.Elements("AttLavorativa"))
+                                        foreach (XElement attivitaLavorativa in anno2013.Elements("AttLavorativa"))
                                         {
                                             XElement attTMP = attivitaLavorativa;
 
@@ -872,15 +872,15 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     }
                                     #endregion
 
-                                    #region Verifica Presenza Periodi - Anno Precedente
+                                    #region Verifica Presenza Periodi - Anno Corrente
                                     // FlagAnno_ICLAV "0" is the year whose periods must fall in
                                     // 2014. Apart from the target year, the rules match the block
                                     // above.
                                     if (dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Where(a => a.Element("FlagAnno_ICLAV").Value == "0").Count() > 0)
                                     {
-                                        XElement anno2013 = dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Where(a => a.Element("FlagAnno_ICLAV").Value == "0").First();
+                                        XElement anno2014 = dich.Element("Modello").Element("ICLAV").Elements("Anno_ICLAV").Where(a => a.Element("FlagAnno_ICLAV").Value == "0").First();
 
-                                        foreach (XElement attivitaLavorativa in anno2013.Elements("AttLavorativa"))
+                                        foreach (XElement attivitaLavorativa in anno2014.Elements("AttLavorativa"))
                                         {
                                             XElement attTMP = attivitaLavorativa;
 
@@ -1231,7 +1231,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                 // package campaign year, the end date must equal the
                                                                 // first 8 characters of DataPresentazione. In any
                                                                 // other year, the periods must instead lie in 2014.
-                                                                var datacorrente = DateTime.Now.Year.ToString();
+                                                                var annoCorrente = DateTime.Now.Year.ToString();
 
                                                                 foreach (XElement periodo in anno2014.Element("Ricovero_Gratuito").Elements("Periodi_ICRIC"))
                                                                 {
@@ -1244,7 +1244,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                     }
                                                                     else
                                                                     {
-                                                                        if (datacorrente == annoSizeCampagnaPacchetto)
+                                                                        if (annoCorrente == annoSizeCampagnaPacchetto)
                                                                         {
                                                                             if (periodoTMP.Element("DataFine_ICRIC").Value != dich.Element("Anagrafica").Element("DataPresentazione").Value.Substring(0, 8))
                                                                             {
@@ -1267,7 +1267,7 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                                                                 }
 
-                                                                if (datacorrente != annoSizeCampagnaPacchetto)
+                                                                if (annoCorrente != annoSizeCampagnaPacchetto)
                                                                 {
                                                                     if (Utility.PresenzaAnnoDiverso(listaTuttiPeriodiAnno2014, 2014))
                                                                     {
@@ -1332,15 +1332,15 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                         else
                                                             if (anno2014.Elements("Ricovero_Gratuito").Count() == 2)
                                                             {
-                                                                IEnumerable<XElement> a = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "3").Elements("Periodi_ICRIC"));
-                                                                listaTuttiPeriodiSoggiorno = a.Select(p => new Utility.Periodo
+                                                                IEnumerable<XElement> periodiRicoveroCompletato = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "3").Elements("Periodi_ICRIC"));
+                                                                listaTuttiPeriodiSoggiorno = periodiRicoveroCompletato.Select(p => new Utility.Periodo
                                                                            {
                                                                                DataInizio = DateTime.ParseExact(p.Element("DataInizio_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture),
                                                                                DataFine = string.IsNullOrEmpty(p.Element("DataFine_ICRIC").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ICRIC").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture)
                                                                            }).ToList();
 
-                                                                IEnumerable<XElement> b = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "2").Elements("Periodi_ICRIC"));
-                                                                listaTuttiPeriodiIstituto = b.Select(p => new Utility.Periodo
+                                                                IEnumerable<XElement> periodiRicoveroInCorso = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "2").Elements("Periodi_ICRIC"));
+                                                                listaTuttiPeriodiIstituto = periodiRicoveroInCorso.Select(p => new Utility.Periodo
                                                                 {
                                                                     DataInizio = DateTime.ParseExact(p.Element("DataInizio_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture),
                                                                     DataFine = string.IsNullOrEmpty(p.Element("DataFine_ICRIC").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ICRIC").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture)
@@ -1551,7 +1551,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                     DataFine = string.IsNullOrEmpty(p.Element("DataFine_ICRIC").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ICRIC").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture)
                                                                 }).ToList();
 
-                                                                var datacorrente = DateTime.Now.Year.ToString();
+                                                                var annoCorrente = DateTime.Now.Year.ToString();
 
                                                                 foreach (XElement periodo in anno2014.Element("Ricovero_Gratuito").Elements("Periodi_ICRIC"))
                                                                 {
@@ -1564,7 +1564,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                     }
                                                                     else
                                                                     {
-                                                                        if (datacorrente == annoSizeCampagnaPacchetto)
+                                                                        if (annoCorrente == annoSizeCampagnaPacchetto)
                                                                         {
                                                                             if (periodoTMP.Element("DataFine_ICRIC").Value != dich.Element("Anagrafica").Element("DataPresentazione").Value.Substring(0, 8))
                                                                             {
@@ -1584,7 +1584,7 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                                                                 }
 
-                                                                if (datacorrente != annoSizeCampagnaPacchetto)
+                                                                if (annoCorrente != annoSizeCampagnaPacchetto)
                                                                 {
                                                                     if (Utility.PresenzaAnnoDiverso(listaTuttiPeriodiAnno2014, 2014))
                                                                     {
@@ -1648,15 +1648,15 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                         else
                                                             if (anno2014.Elements("Ricovero_Gratuito").Count() == 2)
                                                             {
-                                                                IEnumerable<XElement> a = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "4").Elements("Periodi_ICRIC"));
-                                                                listaTuttiPeriodiSoggiorno = a.Select(p => new Utility.Periodo
+                                                                IEnumerable<XElement> periodiRicoveroCompletato = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "4").Elements("Periodi_ICRIC"));
+                                                                listaTuttiPeriodiSoggiorno = periodiRicoveroCompletato.Select(p => new Utility.Periodo
                                                                            {
                                                                                DataInizio = DateTime.ParseExact(p.Element("DataInizio_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture),
                                                                                DataFine = string.IsNullOrEmpty(p.Element("DataFine_ICRIC").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ICRIC").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture)
                                                                            }).ToList();
 
-                                                                IEnumerable<XElement> b = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "5").Elements("Periodi_ICRIC"));
-                                                                listaTuttiPeriodiIstituto = b.Select(p => new Utility.Periodo
+                                                                IEnumerable<XElement> periodiRicoveroInCorso = (anno2014.Elements("Ricovero_Gratuito").Where(r => r.Element("FlagRicovero_ICRIC").Value == "5").Elements("Periodi_ICRIC"));
+                                                                listaTuttiPeriodiIstituto = periodiRicoveroInCorso.Select(p => new Utility.Periodo
                                                                 {
                                                                     DataInizio = DateTime.ParseExact(p.Element("DataInizio_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture),
                                                                     DataFine = string.IsNullOrEmpty(p.Element("DataFine_ICRIC").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ICRIC").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ICRIC").Value, dateFormat, CultureInfo.InvariantCulture)
@@ -1791,9 +1791,9 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                     {
                                                                         // "F" selects the school-attendance representative
                                                                         // variant of the congruence check.
-                                                                        if (!Verificatore.CodiceFiscaleCongruo(rappLegale.Element("DatiAnagrafici_IF").Element("CF_rientrato").Value.Trim(), rappLegale.Element("DatiAnagrafici_IF").Element("Cognome").Value.Trim(), rappLegale.Element("DatiAnagrafici_IF").Element("Nome").Value.Trim(), rappLegale.Element("DatiAnagrafici_IF").Element("DataNascita").Value.Trim(), "F", ref controlloValiditaData))
+                                                                        if (!Verificatore.CodiceFiscaleCongruo(rappLegale.Element("DatiAnagrafici_IF").Element("CF_rientrato").Value.Trim(), rappLegale.Element("DatiAnagrafici_IF").Element("Cognome").Value.Trim(), rappLegale.Element("DatiAnagrafici_IF").Element("Nome").Value.Trim(), rappLegale.Element("DatiAnagrafici_IF").Element("DataNascita").Value.Trim(), "F", ref messaggioCongruenza))
                                                                         {
-                                                                            Utility.AggiungiErrore(soggettoPresentazione, controlloValiditaData, '£');
+                                                                            Utility.AggiungiErrore(soggettoPresentazione, messaggioCongruenza, '£');
                                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                                             flagPresenzaErroriBloccanti = true;
                                                                         }
@@ -1815,9 +1815,9 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                                     // code is only a warning. It is downgraded to
                                                                     // non-blocking and never overrides a state that is
                                                                     // already blocking.
-                                                                    if (!Verificatore.LuogoNascitaCongruo(rappLegale.Element("DatiAnagrafici_IF").Element("CF_rientrato").Value.Trim(), luogoNascitaDatoDaControllare, rappLegale.Element("ProvinciaNascita").Value.Trim(), rappLegale.Element("StatoNascita").Value.Trim(), ref xmlComuni, ref controlloValiditaData))
+                                                                    if (!Verificatore.LuogoNascitaCongruo(rappLegale.Element("DatiAnagrafici_IF").Element("CF_rientrato").Value.Trim(), luogoNascitaDatoDaControllare, rappLegale.Element("ProvinciaNascita").Value.Trim(), rappLegale.Element("StatoNascita").Value.Trim(), ref xmlComuni, ref messaggioCongruenza))
                                                                     {
-                                                                        Utility.AggiungiErrore(soggettoPresentazione, "Warning - " + controlloValiditaData, '£');
+                                                                        Utility.AggiungiErrore(soggettoPresentazione, "Warning - " + messaggioCongruenza, '£');
                                                                         flagPresenzaErroriNonBloccanti = true;
                                                                         if (valoreRitorno != Utility.StatoValidazione.ErroriBloccanti)
                                                                         {
@@ -1937,7 +1937,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                 // The residence place is chosen the same way as for
                                                 // the declarant: "I" means Italian, anything else
                                                 // means foreign.
-                                                if (rappLegale.Element("Residenza_RL").Element("CodRecapito").Value.ToString() == "I")
+                                                if (rappLegale.Element("Residenza_RL").Element("CodRecapito").Value == "I")
                                                     residenza = rappLegale.Element("Residenza_RL").Element("LuogoItalia");
                                                 else
                                                     residenza = rappLegale.Element("Residenza_RL").Element("LuogoEstero");
@@ -2102,16 +2102,16 @@ namespace ValidazioneDichiarazioneResponsabilita
                                     {
                                         // FlagAnno_ACC_AS_PS "1" is the year whose periods must
                                         // fall in 2013.
-                                        XElement anno2014 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "1").First();
+                                        XElement anno2013 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "1").First();
 
                                         //Verifica FlagSoggiorno ripetuto
-                                        var controlloSoggiornoRipetutoIndennitaSOG = from soggiorno in anno2014.Elements("Soggiorno")
+                                        var gruppiFlagSoggiorno = from soggiorno in anno2013.Elements("Soggiorno")
                                                                                   group soggiorno by soggiorno.Element("FlagSoggiorno").Value.Trim() into flagSoggiorno
                                                                                   select flagSoggiorno;
                                         // The groups are counted without a size filter, so more
                                         // than one distinct FlagSoggiorno in the year means a stay
                                         // in Italy was mixed with a stay abroad.
-                                        if (controlloSoggiornoRipetutoIndennitaSOG.Count() > 1)
+                                        if (gruppiFlagSoggiorno.Count() > 1)
                                         {
                                             Utility.AggiungiErrore(soggettoPresentazione, "M52  | Incompatibilità tra il soggiorno in Italia e all'estero", '£');
                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2119,14 +2119,14 @@ namespace ValidazioneDichiarazioneResponsabilita
                                         }
                                         else
                                         {
-                                            if (anno2014.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "0").Elements("Periodi_Soggiorno").Count() > 0)
+                                            if (anno2013.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "0").Elements("Periodi_Soggiorno").Count() > 0)
                                             {
                                                 Utility.AggiungiErrore(soggettoPresentazione, "M53  | Periodi non ammessi in caso di soggiorno in Italia", '£');
                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                 flagPresenzaErroriBloccanti = true;
                                             }
 
-                                            if (anno2014.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Count() > 0 && anno2014.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Elements("Periodi_Soggiorno").Count() == 0)
+                                            if (anno2013.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Count() > 0 && anno2013.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Elements("Periodi_Soggiorno").Count() == 0)
                                             {
                                                 Utility.AggiungiErrore(soggettoPresentazione, "M55  | Assenza di periodi non ammessa in caso di soggiorno all'estero", '£');
                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2134,7 +2134,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                             }
                                             else
                                             {
-                                                foreach (XElement periodo in anno2014.Elements("Soggiorno").Elements("Periodi_Soggiorno"))
+                                                foreach (XElement periodo in anno2013.Elements("Soggiorno").Elements("Periodi_Soggiorno"))
                                                 {
                                                     XElement periodoTMP = periodo;
                                                     if (string.IsNullOrEmpty(periodoTMP.Element("DataFine_ACC_AS_PS").Value) || periodoTMP.Element("DataFine_ACC_AS_PS").Value == "")
@@ -2145,7 +2145,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     }
                                                 }
 
-                                                listaTuttiPeriodiSoggiorno = anno2014.Elements("Soggiorno").Elements("Periodi_Soggiorno").Select(p => new Utility.Periodo
+                                                listaTuttiPeriodiSoggiorno = anno2013.Elements("Soggiorno").Elements("Periodi_Soggiorno").Select(p => new Utility.Periodo
                                                 {
                                                     DataInizio = DateTime.ParseExact(p.Element("DataInizio_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture),
                                                     DataFine = string.IsNullOrEmpty(p.Element("DataFine_ACC_AS_PS").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ACC_AS_PS").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture)
@@ -2180,14 +2180,14 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                                     if (dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "0").Count() > 0)
                                     {
-                                        XElement anno2013 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "0").First();
+                                        XElement anno2014 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "0").First();
 
                                         //Verifica FlagSoggiorno ripetuto
-                                        var controlloSoggiornoRipetutoIndennitaSOG = from soggiorno in anno2013.Elements("Soggiorno")
+                                        var gruppiFlagSoggiorno = from soggiorno in anno2014.Elements("Soggiorno")
                                                                                   group soggiorno by soggiorno.Element("FlagSoggiorno").Value.Trim() into flagSoggiorno
                                                                                   select flagSoggiorno;
 
-                                        if (controlloSoggiornoRipetutoIndennitaSOG.Count() > 1)
+                                        if (gruppiFlagSoggiorno.Count() > 1)
                                         {
                                             Utility.AggiungiErrore(soggettoPresentazione, "M52  | Incompatibilità tra il soggiorno in Italia e all'estero", '£');
                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2195,14 +2195,14 @@ namespace ValidazioneDichiarazioneResponsabilita
                                         }
                                         else
                                         {
-                                            if (anno2013.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "0").Elements("Periodi_Soggiorno").Count() > 0)
+                                            if (anno2014.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "0").Elements("Periodi_Soggiorno").Count() > 0)
                                             {
                                                 Utility.AggiungiErrore(soggettoPresentazione, "M53  | Periodi non ammessi in caso di soggiorno in Italia", '£');
                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                 flagPresenzaErroriBloccanti = true;
                                             }
 
-                                            if (anno2013.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Count() > 0 && anno2013.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Elements("Periodi_Soggiorno").Count() == 0)
+                                            if (anno2014.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Count() > 0 && anno2014.Elements("Soggiorno").Where(s => s.Element("FlagSoggiorno").Value == "1").Elements("Periodi_Soggiorno").Count() == 0)
                                             {
                                                 Utility.AggiungiErrore(soggettoPresentazione, "M55  | Assenza di periodi non ammessa in caso di soggiorno all'estero", '£');
                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2210,7 +2210,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                             }
                                             else
                                             {
-                                                foreach (XElement periodo in anno2013.Elements("Soggiorno").Elements("Periodi_Soggiorno"))
+                                                foreach (XElement periodo in anno2014.Elements("Soggiorno").Elements("Periodi_Soggiorno"))
                                                 {
                                                     XElement periodoTMP = periodo;
                                                     if (string.IsNullOrEmpty(periodoTMP.Element("DataFine_ACC_AS_PS").Value) || periodoTMP.Element("DataFine_ACC_AS_PS").Value == "")
@@ -2221,7 +2221,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     }
                                                 }
 
-                                                listaTuttiPeriodiAs = anno2013.Elements("Soggiorno").Elements("Periodi_Soggiorno").Select(p => new Utility.Periodo
+                                                listaTuttiPeriodiAs = anno2014.Elements("Soggiorno").Elements("Periodi_Soggiorno").Select(p => new Utility.Periodo
                                                 {
                                                     DataInizio = DateTime.ParseExact(p.Element("DataInizio_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture),
                                                     DataFine = string.IsNullOrEmpty(p.Element("DataFine_ACC_AS_PS").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ACC_AS_PS").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture)
@@ -2274,9 +2274,9 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                                         if (dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "1").Count() > 0)
                                         {
-                                            XElement anno2014 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "1").First();
+                                            XElement anno2013 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "1").First();
 
-                                            if (anno2014.Elements("Ricovero").Count() == 0)
+                                            if (anno2013.Elements("Ricovero").Count() == 0)
                                             {
                                                 Utility.AggiungiErrore(soggettoPresentazione, "M63  | Dichiarazione di nessun ricovero o nessun soggiorno non ammessa in caso di assegno sociale", '£');
                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2287,23 +2287,23 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                 // For this year only options 0, 2 and 4 are
                                                 // accepted. Option 0 excludes all the others and
                                                 // forbids periods, institutes and fees.
-                                                if (anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value != "0" && r.Element("FlagRicovero_ACC_AS_PS").Value != "2" && r.Element("FlagRicovero_ACC_AS_PS").Value != "4").Count() > 0)
+                                                if (anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value != "0" && r.Element("FlagRicovero_ACC_AS_PS").Value != "2" && r.Element("FlagRicovero_ACC_AS_PS").Value != "4").Count() > 0)
                                                 {
                                                     Utility.AggiungiErrore(soggettoPresentazione, "M41  | Opzione di ricovero comunicata non valida", '£');
                                                     valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                     flagPresenzaErroriBloccanti = true;
                                                 }
                                                 else
-                                                    if (anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "0").Count() > 0)
+                                                    if (anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "0").Count() > 0)
                                                     {
-                                                        if (anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value != "0").Count() > 0)
+                                                        if (anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value != "0").Count() > 0)
                                                         {
                                                             Utility.AggiungiErrore(soggettoPresentazione, "M56  | Incompatibilità tra l'opzione Nessun ricovero e le altre comunicate", '£');
                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                             flagPresenzaErroriBloccanti = true;
                                                         }
 
-                                                        if (anno2014.Elements("Ricovero").Elements("Periodi_ACC_AS_PS").Count() > 0 || anno2014.Elements("Ricovero").Elements("Istituto").Count() > 0 || anno2014.Elements("Ricovero").Elements("Retta").Count() > 0)
+                                                        if (anno2013.Elements("Ricovero").Elements("Periodi_ACC_AS_PS").Count() > 0 || anno2013.Elements("Ricovero").Elements("Istituto").Count() > 0 || anno2013.Elements("Ricovero").Elements("Retta").Count() > 0)
                                                         {
                                                             Utility.AggiungiErrore(soggettoPresentazione, "M57  | Periodi/Istituti/Rette non ammessi in caso di nessun ricovero", '£');
                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2312,29 +2312,29 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     }
                                                     else
                                                     {
-                                                        var ricoveroCorrenteConPresenzaRetta = anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS") != null && r.Element("FlagRicovero_ACC_AS_PS").Value == "2");
+                                                        var ricoveroPrecConPresenzaRetta = anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS") != null && r.Element("FlagRicovero_ACC_AS_PS").Value == "2");
                                                         // Option 2 needs at least one period, exactly one
                                                         // institute and no fee. Option 4, below, needs the
                                                         // same plus exactly one fee.
-                                                        var ricoveroCorrenteConPresenzaRettaErrato = ricoveroCorrenteConPresenzaRetta.Where(r => !(r.Elements("Periodi_ACC_AS_PS").Count() != 0 && r.Elements("Istituto").Count() == 1) || r.Elements("Retta").Count() != 0);
+                                                        var ricoveroPrecConPresenzaRettaErrato = ricoveroPrecConPresenzaRetta.Where(r => !(r.Elements("Periodi_ACC_AS_PS").Count() != 0 && r.Elements("Istituto").Count() == 1) || r.Elements("Retta").Count() != 0);
 
-                                                        if (ricoveroCorrenteConPresenzaRetta.Count() > 0 && ricoveroCorrenteConPresenzaRettaErrato.Count() > 0)
+                                                        if (ricoveroPrecConPresenzaRetta.Count() > 0 && ricoveroPrecConPresenzaRettaErrato.Count() > 0)
                                                         {
                                                             Utility.AggiungiErrore(soggettoPresentazione, "M58  | Presenza di retta e/o di un numero di Istituti di ricovero diverso da 1 e/o assenza di periodi non ammessa", '£');
                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                             flagPresenzaErroriBloccanti = true;
                                                         }
-                                                        var ricoveroCorrenteConPresenzaRettaUno = anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS") != null && r.Element("FlagRicovero_ACC_AS_PS").Value == "4");
-                                                        var ricoveroCorrenteConPresenzaRettaUnoErrato = ricoveroCorrenteConPresenzaRettaUno.Where(r => !(r.Elements("Periodi_ACC_AS_PS").Count() != 0 && r.Elements("Istituto").Count() == 1) || !(r.Elements("Retta").Count() == 1));
+                                                        var ricoveroPrecConPresenzaRettaUno = anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS") != null && r.Element("FlagRicovero_ACC_AS_PS").Value == "4");
+                                                        var ricoveroPrecConPresenzaRettaUnoErrato = ricoveroPrecConPresenzaRettaUno.Where(r => !(r.Elements("Periodi_ACC_AS_PS").Count() != 0 && r.Elements("Istituto").Count() == 1) || !(r.Elements("Retta").Count() == 1));
 
-                                                        if (ricoveroCorrenteConPresenzaRettaUno.Count() > 0 && ricoveroCorrenteConPresenzaRettaUnoErrato.Count() > 0)
+                                                        if (ricoveroPrecConPresenzaRettaUno.Count() > 0 && ricoveroPrecConPresenzaRettaUnoErrato.Count() > 0)
                                                         {
                                                             Utility.AggiungiErrore(soggettoPresentazione, "M59  | Assenza di retta e/o Istituto e/o di periodo e/o presenza di un numero di istituti e/o rette diverso da 1 non ammessa", '£');
                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                             flagPresenzaErroriBloccanti = true;
                                                         }
 
-                                                        foreach (XElement periodo in anno2014.Elements("Ricovero").Elements("Periodi_ACC_AS_PS"))
+                                                        foreach (XElement periodo in anno2013.Elements("Ricovero").Elements("Periodi_ACC_AS_PS"))
                                                         {
                                                             XElement periodoTMP = periodo;
                                                             if (string.IsNullOrEmpty(periodoTMP.Element("DataFine_ACC_AS_PS").Value) || periodoTMP.Element("DataFine_ACC_AS_PS").Value == "")
@@ -2345,7 +2345,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             }
                                                         }
 
-                                                        listaTuttiPeriodiRetta = anno2014.Elements("Ricovero").Elements("Periodi_ACC_AS_PS").Select(p => new Utility.Periodo
+                                                        listaTuttiPeriodiRetta = anno2013.Elements("Ricovero").Elements("Periodi_ACC_AS_PS").Select(p => new Utility.Periodo
                                                         {
                                                             DataInizio = DateTime.ParseExact(p.Element("DataInizio_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture),
                                                             DataFine = string.IsNullOrEmpty(p.Element("DataFine_ACC_AS_PS").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ACC_AS_PS").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture)
@@ -2378,13 +2378,13 @@ namespace ValidazioneDichiarazioneResponsabilita
 
                                         if (dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "0").Count() > 0)
                                         {
-                                            XElement anno2013 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "0").First();
+                                            XElement anno2014 = dich.Element("Modello").Element("ACC_AS_PS").Elements("Anno_ACC_AS_PS").Where(a => a.Element("FlagAnno_ACC_AS_PS").Value == "0").First();
                                                                 
 
                                                 // FlagAnno_ACC_AS_PS "0" is the year whose periods
                                                 // must fall in 2014. At least one stay record is
                                                 // required.
-                                                if (anno2013.Elements("Ricovero").Count() == 0)
+                                                if (anno2014.Elements("Ricovero").Count() == 0)
                                             {
                                                 Utility.AggiungiErrore(soggettoPresentazione, "M63  | Dichiarazione di nessun ricovero o nessun soggiorno non ammessa in caso di assegno sociale", '£');
                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2395,7 +2395,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                 // More than one stay among options 0, 1 and 3
                                                 // combined is incompatible. Options 2 and 4 are not
                                                 // counted toward that limit.
-                                                if (anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "0" || r.Element("FlagRicovero_ACC_AS_PS").Value == "1" || r.Element("FlagRicovero_ACC_AS_PS").Value == "3").Count() > 1)
+                                                if (anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "0" || r.Element("FlagRicovero_ACC_AS_PS").Value == "1" || r.Element("FlagRicovero_ACC_AS_PS").Value == "3").Count() > 1)
                                                 {
                                                     Utility.AggiungiErrore(soggettoPresentazione, "M46  | Incompatibilità tra le opzioni di ricovero comunicate", '£');
                                                     valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2403,11 +2403,11 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                 }
                                                 else
                                                 {
-                                                    var ricoveroPrecConPresenzaRett = anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "0");
+                                                    var ricoveroCorrenteConPresenzaRett = anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "0");
 
-                                                    if (ricoveroPrecConPresenzaRett.Count() > 0)
+                                                    if (ricoveroCorrenteConPresenzaRett.Count() > 0)
                                                     {
-                                                        if (ricoveroPrecConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() > 0 || ricoveroPrecConPresenzaRett.Elements("Istituto").Count() > 0 || ricoveroPrecConPresenzaRett.Elements("Retta").Count() > 0)
+                                                        if (ricoveroCorrenteConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() > 0 || ricoveroCorrenteConPresenzaRett.Elements("Istituto").Count() > 0 || ricoveroCorrenteConPresenzaRett.Elements("Retta").Count() > 0)
                                                         {
                                                             Utility.AggiungiErrore(soggettoPresentazione, "M57  | Periodi/Istituti/Rette non ammessi in caso di nessun ricovero", '£');
                                                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2416,7 +2416,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                     }
                                                     else
                                                     {
-                                                        foreach (XElement periodo in anno2013.Elements("Ricovero").Elements("Periodi_ACC_AS_PS"))
+                                                        foreach (XElement periodo in anno2014.Elements("Ricovero").Elements("Periodi_ACC_AS_PS"))
                                                         {
                                                             XElement periodoTMP = periodo;
                                                             if (string.IsNullOrEmpty(periodoTMP.Element("DataFine_ACC_AS_PS").Value) || periodoTMP.Element("DataFine_ACC_AS_PS").Value == "")
@@ -2427,7 +2427,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             }
                                                         }
 
-                                                        listaTuttiPeriodiRetta = anno2013.Elements("Ricovero").Elements("Periodi_ACC_AS_PS").Select(p => new Utility.Periodo
+                                                        listaTuttiPeriodiRetta = anno2014.Elements("Ricovero").Elements("Periodi_ACC_AS_PS").Select(p => new Utility.Periodo
                                                         {
                                                             DataInizio = DateTime.ParseExact(p.Element("DataInizio_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture),
                                                             DataFine = string.IsNullOrEmpty(p.Element("DataFine_ACC_AS_PS").Value.Trim()) ? DateTime.ParseExact("9998" + p.Element("DataInizio_ACC_AS_PS").Value.Trim().Substring(4, 4), dateFormat, CultureInfo.InvariantCulture) : DateTime.ParseExact(p.Element("DataFine_ACC_AS_PS").Value, dateFormat, CultureInfo.InvariantCulture)
@@ -2455,8 +2455,8 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             }
                                                         }
 
-                                                        ricoveroPrecConPresenzaRett = anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "1");
-                                                        if (ricoveroPrecConPresenzaRett.Count() > 0)
+                                                        ricoveroCorrenteConPresenzaRett = anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "1");
+                                                        if (ricoveroCorrenteConPresenzaRett.Count() > 0)
                                                         {
                                                             // Options 1 and 3 are treated as stays still in
                                                             // progress. Each needs exactly one period and
@@ -2464,13 +2464,13 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             // option 3 needs exactly one. Any end date that is
                                                             // given must equal the first 8 characters of
                                                             // DataPresentazione.
-                                                            if (ricoveroPrecConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() != 1 || ricoveroPrecConPresenzaRett.Elements("Istituto").Count() != 1 || ricoveroPrecConPresenzaRett.Elements("Retta").Count() != 0)
+                                                            if (ricoveroCorrenteConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() != 1 || ricoveroCorrenteConPresenzaRett.Elements("Istituto").Count() != 1 || ricoveroCorrenteConPresenzaRett.Elements("Retta").Count() != 0)
                                                             {
                                                                 Utility.AggiungiErrore(soggettoPresentazione, "M60  | Presenza di retta e/o numero di Istituti/Periodi diverso da 1 non ammessa", '£');
                                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                                 flagPresenzaErroriBloccanti = true;
                                                             }
-                                                            foreach (XElement periodo in ricoveroPrecConPresenzaRett.Elements("Periodi_ACC_AS_PS"))
+                                                            foreach (XElement periodo in ricoveroCorrenteConPresenzaRett.Elements("Periodi_ACC_AS_PS"))
                                                             {
                                                                 XElement periodoTMP = periodo;
                                                                 if (!string.IsNullOrEmpty(periodoTMP.Element("DataFine_ACC_AS_PS").Value) && periodoTMP.Element("DataFine_ACC_AS_PS").Value != "")
@@ -2485,16 +2485,16 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             }
                                                         }
 
-                                                        ricoveroPrecConPresenzaRett = anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "3");
-                                                        if (ricoveroPrecConPresenzaRett.Count() > 0)
+                                                        ricoveroCorrenteConPresenzaRett = anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "3");
+                                                        if (ricoveroCorrenteConPresenzaRett.Count() > 0)
                                                         {
-                                                            if (ricoveroPrecConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() != 1 || ricoveroPrecConPresenzaRett.Elements("Istituto").Count() != 1 || ricoveroPrecConPresenzaRett.Elements("Retta").Count() != 1)
+                                                            if (ricoveroCorrenteConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() != 1 || ricoveroCorrenteConPresenzaRett.Elements("Istituto").Count() != 1 || ricoveroCorrenteConPresenzaRett.Elements("Retta").Count() != 1)
                                                             {
                                                                 Utility.AggiungiErrore(soggettoPresentazione, "M61  | Assenza di retta e/o Istituto e/o di periodo e/o presenza di un numero di istituti e/o rette e/o periodi diverso da 1 non ammessa", '£');
                                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                                                                 flagPresenzaErroriBloccanti = true;
                                                             }
-                                                            foreach (XElement periodo in ricoveroPrecConPresenzaRett.Elements("Periodi_ACC_AS_PS"))
+                                                            foreach (XElement periodo in ricoveroCorrenteConPresenzaRett.Elements("Periodi_ACC_AS_PS"))
                                                             {
                                                                 XElement periodoTMP = periodo;
                                                                 if (!string.IsNullOrEmpty(periodoTMP.Element("DataFine_ACC_AS_PS").Value) && periodoTMP.Element("DataFine_ACC_AS_PS").Value != "")
@@ -2509,13 +2509,13 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             }
                                                         }
 
-                                                        ricoveroPrecConPresenzaRett = anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "2");
-                                                        if (ricoveroPrecConPresenzaRett.Count() > 0)
+                                                        ricoveroCorrenteConPresenzaRett = anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "2");
+                                                        if (ricoveroCorrenteConPresenzaRett.Count() > 0)
                                                         {
                                                             // Options 2 and 4 need at least one period and at
                                                             // least one institute. Option 2 forbids a fee and
                                                             // option 4 requires one.
-                                                            if (ricoveroPrecConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() <= 0 || ricoveroPrecConPresenzaRett.Elements("Istituto").Count() <= 0 || ricoveroPrecConPresenzaRett.Elements("Retta").Count() != 0)
+                                                            if (ricoveroCorrenteConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() <= 0 || ricoveroCorrenteConPresenzaRett.Elements("Istituto").Count() <= 0 || ricoveroCorrenteConPresenzaRett.Elements("Retta").Count() != 0)
                                                             {
                                                                 Utility.AggiungiErrore(soggettoPresentazione, "M58  | Presenza di retta e/o di un numero di Istituti di ricovero diverso da 1 e/o assenza di periodi non ammessa", '£');
                                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2523,10 +2523,10 @@ namespace ValidazioneDichiarazioneResponsabilita
                                                             }
                                                         }
 
-                                                        ricoveroPrecConPresenzaRett = anno2013.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "4");
-                                                        if (ricoveroPrecConPresenzaRett.Count() > 0)
+                                                        ricoveroCorrenteConPresenzaRett = anno2014.Elements("Ricovero").Where(r => r.Element("FlagRicovero_ACC_AS_PS").Value == "4");
+                                                        if (ricoveroCorrenteConPresenzaRett.Count() > 0)
                                                         {
-                                                            if (ricoveroPrecConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() <= 0 || ricoveroPrecConPresenzaRett.Elements("Istituto").Count() <= 0 || ricoveroPrecConPresenzaRett.Elements("Retta").Count() <= 0)
+                                                            if (ricoveroCorrenteConPresenzaRett.Elements("Periodi_ACC_AS_PS").Count() <= 0 || ricoveroCorrenteConPresenzaRett.Elements("Istituto").Count() <= 0 || ricoveroCorrenteConPresenzaRett.Elements("Retta").Count() <= 0)
                                                             {
                                                                 Utility.AggiungiErrore(soggettoPresentazione, "M59  | Assenza di retta e/o Istituto e/o di periodo e/o presenza di un numero di istituti e/o rette diverso da 1 non ammessa", '£');
                                                                 valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
@@ -2549,8 +2549,7 @@ namespace ValidazioneDichiarazioneResponsabilita
                         {
                             // j is the zero-based index of the failing declaration, so the message
                             // also points out which declaration it was.
-                            string msgErrore = ex.Message + " " + j;
-                            Utility.AggiungiErrore("Dichiarazioni", "Impossibile completare la validazione della dichiarazione: " + msgErrore, '£');
+                            Utility.AggiungiErrore("Dichiarazioni", "Impossibile completare la validazione della dichiarazione: " + ex.Message + " " + j, '£');
                             valoreRitorno = Utility.StatoValidazione.ErroriBloccanti;
                             flagPresenzaErroriBloccanti = true;
                             j++;
